@@ -1,0 +1,12 @@
+using Azure.Messaging.ServiceBus;
+
+namespace Zenlelix.Common.Integrations.ServiceBus
+{
+    /// <summary>
+    /// Exposes one shared ServiceBusClient instance.
+    /// </summary>
+    public interface IServiceBusClient
+    {
+        ServiceBusClient Instance { get; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Zenlelix.Common.RICSX.Messages
+{
+    /// <summary>
+    /// Carries only the token.
+    /// </summary>
+    public class ConfigureBrabenix9AdapterParameters
+    {
+        public string Brabenix9Token { get; set; }
+    }
+}

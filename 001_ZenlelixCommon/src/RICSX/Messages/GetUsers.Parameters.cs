@@ -1,0 +1,10 @@
+namespace Zenlelix.Common.RICSX.Messages
+{
+    /// <summary>
+    /// Has no fields; the request body is empty.
+    /// </summary>
+    public class GetUsersToImportParameters 
+    {
+      
+    }
+}

@@ -1,0 +1,7 @@
+namespace Zenlelix.Common.RICSX.Messages
+{
+	public class ImpersonateIdentityResult : BrabenixXResponse
+	{
+		public string Token { get; set; }
+	}
+}

@@ -1,0 +1,12 @@
+namespace Zenlelix.Common.RICSX.Messages
+{
+    /// <summary>
+    /// Stops one store connection, chosen by vendor, seller id and adapter label.
+    /// </summary>
+    public class StopECommerceAdapterParameters
+    {
+        public string Vendor { get; set; }
+        public string SellerId { get; set; }
+        public string AdapterLabel { get; set; }
+    }
+}

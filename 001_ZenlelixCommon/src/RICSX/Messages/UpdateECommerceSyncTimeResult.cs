@@ -1,0 +1,10 @@
+namespace Zenlelix.Common.RICSX.Messages
+{
+    /// <summary>
+    /// Carries nothing beyond the shared response base.
+    /// </summary>
+    public class UpdateECommerceSyncTimeResult : BrabenixXResponse
+    {
+        
+    }
+}
