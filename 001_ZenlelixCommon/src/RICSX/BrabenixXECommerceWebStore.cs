@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using static Zenlelix.Common.RICSX.Enumerations;
+using static Zenlelix.Common.Enumerations;
 
 namespace Zenlelix.Common.RICSX
 {

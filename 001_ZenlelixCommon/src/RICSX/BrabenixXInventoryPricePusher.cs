@@ -1,5 +1,5 @@
 using Zenlelix.Common.RICSX.Clients;
-using Zenlelix.Common.RICSX.Messages.SetPriceParameters;
+using static Zenlelix.Common.RICSX.Messages.SetPriceParameters;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

@@ -1,5 +1,4 @@
 using System;
-using System.Web.Configuration;
 using System.Linq;
 using System.Web;
 using Zenlelix.Common.Extensions;

@@ -1,4 +1,4 @@
-using Zenlelix.Common.Enumerations;
+using static Zenlelix.Common.Enumerations;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 

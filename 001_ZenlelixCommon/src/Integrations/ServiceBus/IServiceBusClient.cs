@@ -7,6 +7,6 @@ namespace Zenlelix.Common.Integrations.ServiceBus
     /// </summary>
     public interface IServiceBusClient
     {
-        ServiceBusClient Instance { get; }
+        Azure.Messaging.ServiceBus.ServiceBusClient Instance { get; }
     }
 }

@@ -1,7 +1,6 @@
-using Zenlelix.Common.RICSAPI.Products;
 using System;
 using System.Collections.Generic;
-using static Zenlelix.Common.Utilities.Enumerations;
+using static Zenlelix.Common.Enumerations;
 
 namespace Zenlelix.Common.RICSAPI.Coupons
 {

@@ -1,6 +1,5 @@
 using Zenlelix.Common.RICSAPI.Identities;
 using Zenlelix.Common.RICSX.Messages;
-using Zenlelix.Common.RICSX.Messages.LocationUpdate;
 using Zenlelix.Common.RICSX.Messages.SaveIdentityV2;
 using Newtonsoft.Json;
 using System;

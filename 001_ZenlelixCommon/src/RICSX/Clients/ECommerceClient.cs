@@ -6,11 +6,7 @@ namespace Zenlelix.Common.RICSX.Clients
     using System.Threading;
     using System.Threading.Tasks;
     using Zenlelix.Common.RICSX.Messages;
-    using Zenlelix.Common.RICSX.Messages.GetECommerceAdapterSettings;
     using Zenlelix.Common.RICSX.Messages.GetECommerceConfiguredProducts;
-    using Zenlelix.Common.RICSX.Messages.GetECommerceListingConfiguration;
-    using Zenlelix.Common.RICSX.Messages.GetECommerceOrders;
-    using Zenlelix.Common.RICSX.Messages.SetECommerceListingConfiguration;
     using Zenlelix.Common.RICSX.BrabenixApi;
 
     /// <summary>

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 
-using Zenlelix.Common.RICSAPI.Products;
 using Zenlelix.Common.RICSX.Messages;
 
 namespace Zenlelix.Common.RICSX.Clients

@@ -1,5 +1,5 @@
 using Zenlelix.Common.RICSX.Messages;
-using static Zenlelix.Common.RICSX.Messages.GetTenantPermissions;
+using Zenlelix.Common.RICSX.Messages.GetTenantPermissions;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Threading;

@@ -1,5 +1,4 @@
 using System;
-using Zenlelix.Common.RICSX.Enums;
 
 namespace Zenlelix.Common.RICSX.Messages
 {

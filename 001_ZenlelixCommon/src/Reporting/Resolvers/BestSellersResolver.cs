@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using Zenlelix.Common.Reporting.Enumerations;
+using static Zenlelix.Common.Enumerations;
 
 namespace Zenlelix.Common.Reporting.Resolvers
 {

@@ -1,5 +1,5 @@
 using System.Linq;
-using Zenlelix.Common.Reporting.Enumerations;
+using static Zenlelix.Common.Enumerations;
 using System.Collections.Generic;
 
 namespace Zenlelix.Common.Reporting.Resolvers

@@ -1,4 +1,4 @@
-using Zenlelix.Common.Reporting.Enumerations;
+using static Zenlelix.Common.Enumerations;
 using System.Collections.Generic;
 
 namespace Zenlelix.Common.Reporting.Resolvers

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Zenlelix.Common.Reporting.Enumerations;
+using static Zenlelix.Common.Enumerations;
 
 namespace Zenlelix.Common.Reporting.Resolvers
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Zenlelix.Common.Reporting.Enumerations;
+using static Zenlelix.Common.Enumerations;
 
 namespace Zenlelix.Common.Reporting.Resolvers
 {
