@@ -16,7 +16,7 @@ namespace Zenlelix.Common
         public const string Product_View = "Setup : SKUs - View";
         public const string Role_Delete = "Setup : Roles - Delete";
         public const string Role_Update = "Setup : Roles - Update";
-        public const string Role_View = "Setup : Roles - Update";
+        public const string Role_View = "Setup : Roles - View";
         public const string Store_Delete = "BRABENIX ONLY : Admin - Delete Store";
         public const string Store_Update = "Setup : Store - Update";
         public const string Supplier_Delete = "Setup : Suppliers - Delete";

@@ -88,6 +88,9 @@ namespace Zenlelix.Common
                 case Enumerations.ScannedItemType.RMA:
                     originatingPage = "RMA";
                     break;
+                case Enumerations.ScannedItemType.AddToNonSellableInventory:
+                    originatingPage = "AddToNonSellable";
+                    break;
                 default:
                     originatingPage = "";
                     break;

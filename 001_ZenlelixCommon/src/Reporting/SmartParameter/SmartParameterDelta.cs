@@ -19,7 +19,8 @@ namespace Zenlelix.Common.Reporting.SmartParameter
 
         /// <summary>
         /// The indexer throws if smartParameterKey is absent. The referenced value is left
-        /// untouched when its key is blank, missing, or its value is not an integer.
+        /// untouched when its key is blank or missing; otherwise it becomes OrgTimeNow moved by
+        /// the stored Delta.
         /// </summary>
         public void UpdateParameters(IDictionary<string, string> reportParameters, string smartParameterKey)
         {
@@ -35,13 +36,8 @@ namespace Zenlelix.Common.Reporting.SmartParameter
                 return;
             }
 
-            if (!int.TryParse(reportParameters[calculator.ReferencedKey], out int delta))
-            {
-                return;
-            }
-
             // The result is formatted in the current culture's short date pattern.
-            reportParameters[calculator.ReferencedKey] = OrgTimeNow.AddDays(delta).ToShortDateString();
+            reportParameters[calculator.ReferencedKey] = OrgTimeNow.AddDays(calculator.Delta).ToShortDateString();
         }
 
         public string GetSmartParameterValue()

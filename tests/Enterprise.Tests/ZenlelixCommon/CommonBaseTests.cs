@@ -1,0 +1,34 @@
+using System;
+using System.Collections.Generic;
+using Xunit;
+using Zenlelix.Common.RICSX;
+
+namespace Enterprise.Tests.ZenlelixCommon
+{
+    public class CommonBaseTests
+    {
+        [Fact]
+        public void The_hooks_set_through_CommonBase_receive_what_the_logger_is_given()
+        {
+            var info = BrabenixXLogger.BrabenixXInfo;
+            var error = BrabenixXLogger.BrabenixXError;
+            var logged = new List<string>();
+            var failure = new InvalidOperationException("boom");
+            try
+            {
+                CommonBase.InitBrabenixXInfo((message, logInfo, organizationId, application) => logged.Add(message + "/" + logInfo.MessageName + "/" + application));
+                CommonBase.InitBrabenixXError((message, ex, logInfo, organizationId, application) => logged.Add(message + "/" + ex.Message));
+
+                BrabenixXLogger.BrabenixXInfo("Message Dispatch", new BrabenixXLogInfo { MessageName = "GetPrice" }, Guid.Empty, BrabenixXApplications.SaleReception);
+                BrabenixXLogger.BrabenixXError("Message Dispatch", failure, new BrabenixXLogInfo(), null, BrabenixXApplications.Other);
+            }
+            finally
+            {
+                CommonBase.InitBrabenixXInfo(info);
+                CommonBase.InitBrabenixXError(error);
+            }
+
+            Assert.Equal(new[] { "Message Dispatch/GetPrice/SaleReception", "Message Dispatch/boom" }, logged);
+        }
+    }
+}
