@@ -68,7 +68,7 @@ namespace Zenlelix.Common.RICSX.Clients
 		/// Works for Admin Api
 		/// </summary>
 		public BrabenixXClient(bool isQa, string apiToken, Guid? organizationId = null, string tenantId = null,
-								string identityId = null, BrabenixXApplications brabenixXApplication = BrabenixXApplications.Other)
+								string identityId = null, BrabenixXApplications brabenixXApplication = BrabenixXApplications.Other, string baseAddress = null)
 		{
 			// A missing, empty or whitespace-only token is rejected here, so any instance built
 			// with this constructor always sends a Token header.
@@ -77,14 +77,19 @@ namespace Zenlelix.Common.RICSX.Clients
 				throw new Exception("Invalid API Token provided");
 			}
 
-			// Production addresses are the defaults. They are replaced only when isQa is true, and
-			// the REST base is always the gateway base plus "api/".
+			// Production addresses are the defaults. They are replaced when isQa is true, or by
+			// baseAddress when one is given, and the REST base is always the gateway base plus "api/".
 			BaseAddress = "https://api.gateway.example/";
 			BaseBrabenixAPIAddress = "https://api.gateway.example/api/";
 			if (isQa)
 			{
 				BaseAddress = "https://apiqa.gateway.example/";
 				BaseBrabenixAPIAddress = "https://apiqa.gateway.example/api/";
+			}
+			if (baseAddress != null)
+			{
+				BaseAddress = baseAddress;
+				BaseBrabenixAPIAddress = baseAddress + "api/";
 			}
 
 			ApiToken = apiToken;
