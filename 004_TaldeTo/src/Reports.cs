@@ -929,7 +929,6 @@ namespace TaldeTo
                     List<Transaction> reply = new List<Transaction>();
                     try
                     {
-                        recordcount = Utility.XMLExtract(recordcount, "recordcount");
                         string up = (Transactions ?? "").ToUpper();
                         string lo = (Transactions ?? "");
                         while (up.Contains("</TRANSACTION>"))
@@ -1285,7 +1284,7 @@ namespace TaldeTo
                         string lo = (Batches ?? "");
                         while (up.Contains("</BATCHTRANSACTION>"))
                         {
-                            string nr = lo.Substring(0, up.IndexOf("</BATCHTRANSACTION>") + 14);
+                            string nr = lo.Substring(0, up.IndexOf("</BATCHTRANSACTION>") + ("</BATCHTRANSACTION>").Length);
                             up = up.Remove(0, nr.Length);
                             lo = lo.Remove(0, nr.Length);
                             BatchTransaction data = new BatchTransaction();
