@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
+using System.Threading.Tasks;
 using TaldeTo;
 using Xunit;
 using static Enterprise.Tests.TaldeTo.Gateway;
@@ -10,7 +11,7 @@ namespace Enterprise.Tests.TaldeTo
     public class SessionsTests
     {
         [Fact]
-        public void A_hosted_session_is_created_paid_checked_sent_spawned_searched_cancelled_and_destroyed()
+        public async Task A_hosted_session_is_created_paid_checked_sent_spawned_searched_cancelled_and_destroyed()
         {
             int site = NewSite();
             var sessions = new Sessions(Url, Url);
@@ -22,9 +23,9 @@ namespace Enterprise.Tests.TaldeTo
             });
             string id = created.sessionid;
             Assert.Equal("Success", created.response);
-            Assert.Contains("Pay 12.00 (invoice)", http.GetStringAsync(sessions.ShowSessionURL(id)).Result);
+            Assert.Contains("Pay 12.00 (invoice)", await http.GetStringAsync(sessions.ShowSessionURL(id)));
             var card = new FormUrlEncodedContent(new Dictionary<string, string> { ["cardnumber"] = "4111111111111111", ["expmonth"] = "12", ["expyear"] = "2099" });
-            Assert.True(http.PostAsync(sessions.ShowSessionURL(id), card).Result.IsSuccessStatusCode);
+            Assert.True((await http.PostAsync(sessions.ShowSessionURL(id), card)).IsSuccessStatusCode);
 
             var check = sessions.CheckSession(new Sessions.CheckSessionRequest { username = Username, password = Password, sessionid = id, userfields = { ["note"] = "rush" } });
             Assert.Equal(("true", "true", "411111", "1111"), (check.completed, check.approved, check.first6, check.last4));
@@ -34,7 +35,7 @@ namespace Enterprise.Tests.TaldeTo
             string spawned = sessions.SpawnSession(new Sessions.SpawnSessionRequest { sessionid = id, amount = "30.00" }).sessionid;
             var sent = sessions.SendSession(new Sessions.SendSessionRequest { username = Username, password = Password, sessionid = spawned, email = "a@example.com", send_email = "1", send_sms = "1" });
             Assert.Equal(("sent", "failed"), (sent.email_result.status, sent.sms_result.status));
-            Assert.Contains("Pay 45.00", http.GetStringAsync(sessions.MultiSession(new Sessions.MultiSessionRequest { sessionid = id, amount = "45.00" })).Result);
+            Assert.Contains("Pay 45.00", await http.GetStringAsync(sessions.MultiSession(new Sessions.MultiSessionRequest { sessionid = id, amount = "45.00" })));
 
             var found = sessions.SearchSessions(new Sessions.SearchSessionsRequest { username = Username, password = Password, siteid = site }).sessions;
             Assert.Equal(new[] { "12.00", "30.00", "45.00" }, found.Select(s => s.amount));
