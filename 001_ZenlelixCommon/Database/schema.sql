@@ -13,7 +13,8 @@
 --   name would win over a parameter's name.
 -- * Result columns come back in lower case; the code's GetOrdinal finds them case-insensitively.
 --   Types follow the code's getters: GetByte smallint, GetInt32 int, GetDecimal numeric,
---   GetDateTime timestamp (no time zone, like SQL Server's datetime), GetGuid uuid.
+--   GetDateTime timestamp (no time zone, like SQL Server's datetime), GetGuid uuid. The stand-in's GetValue
+--   gives a smallint as byte, as SqlClient gives a tinyint.
 -- * Stamps (CreatedOn, ModifiedOn) are UTC. A comma-separated list parameter is split with
 --   string_to_array.
 
@@ -521,4 +522,435 @@ $$;
 create function PickListPrinted_LoadByOrderId(OrderIds text)
 returns setof PickListPrinted language sql as $$
     select * from PickListPrinted where OrderId = any(string_to_array($1, ','))
+$$;
+
+-- Products, their items and identifiers, suppliers and overrides; no procedure writes them
+
+create table Supplier (
+    SupplierId uuid primary key,
+    OrganizationId uuid not null
+);
+
+create table Product (
+    ProductId uuid primary key,
+    OrganizationId uuid not null,
+    SupplierId uuid,
+    Sku text,
+    SupplierSku text,
+    Brand text,
+    Summary text
+);
+
+-- Row and Col: the item's place in its product's size grid.
+create table ProductItem (
+    ProductItemId uuid primary key,
+    ProductId uuid not null,
+    Row text,
+    Col text
+);
+
+-- A code (UPC, EAN, ...) that names a product item, its parent; the type is Enumerations.IdentifierType.
+create table Identifier (
+    IdentifierId uuid primary key default gen_random_uuid(),
+    ParentId uuid not null,
+    IdentifierValue text not null,
+    IdentifierTypeKey smallint not null default 1
+);
+
+-- Settings of a product and of a supplier that differ from the defaults, by type key.
+create table ProductOverride (
+    ProductId uuid,
+    ProductOverrideTypeKey int,
+    StringValue text,
+    primary key (ProductId, ProductOverrideTypeKey)
+);
+
+create table SupplierOverride (
+    SupplierId uuid,
+    SupplierOverrideTypeKey smallint,
+    TypeKeyValue smallint,
+    primary key (SupplierId, SupplierOverrideTypeKey)
+);
+
+-- Identifier look-ups. Identifiers: a comma-separated list of identifier values.
+
+-- One row per identifier of the organization's product items that has one of the values.
+create function GetProductItems_ByIdentifiers(OrganizationId uuid, Identifiers text)
+returns table (OrganizationId uuid, IdentifierValue text, ProductItemId uuid, ProductId uuid, Sku text)
+language sql as $$
+    select p.OrganizationId, i.IdentifierValue, it.ProductItemId, p.ProductId, p.Sku
+    from Identifier i
+        join ProductItem it on it.ProductItemId = i.ParentId
+        join Product p on p.ProductId = it.ProductId
+    where p.OrganizationId = $1 and i.IdentifierValue = any(string_to_array($2, ','))
+$$;
+
+create function IdentifiersToProductItemMapping(OrganizationId uuid, Identifiers text)
+returns table (OrganizationId uuid, IdentifierValue text, ProductItemId uuid)
+language sql as $$
+    select OrganizationId, IdentifierValue, ProductItemId from GetProductItems_ByIdentifiers($1, $2)
+$$;
+
+create function Product_LoadAllByIdentifiers(organizationId uuid, identifiers text)
+returns table (ProductId uuid, ProductItemId uuid, IdentifierId uuid, IdentifierValue text)
+language sql as $$
+    select p.ProductId, it.ProductItemId, i.IdentifierId, i.IdentifierValue
+    from Identifier i
+        join ProductItem it on it.ProductItemId = i.ParentId
+        join Product p on p.ProductId = it.ProductId
+    where p.OrganizationId = $1 and i.IdentifierValue = any(string_to_array($2, ','))
+$$;
+
+-- The identifiers of the listed product items.
+create function Identifiers_LoadByParentId(productItemIds text)
+returns table (ParentId uuid, IdentifierValue text)
+language sql as $$
+    select ParentId, IdentifierValue from Identifier where ParentId = any(string_to_array($1, ',')::uuid[])
+$$;
+
+-- The listed products (an empty entry, from a null id, matches none) with each of their overrides and
+-- each of their supplier's overrides, or nulls where there are none; the caller judges them.
+create function Product_IsSellableOnline(allProductIds text)
+returns table (ProductId uuid, ProductOverrideTypeKey int, StringValue text, SupplierOverrideTypeKey smallint,
+    TypeKeyValue smallint)
+language sql as $$
+    select p.ProductId, po.ProductOverrideTypeKey, po.StringValue, so.SupplierOverrideTypeKey, so.TypeKeyValue
+    from Product p
+        left join ProductOverride po on po.ProductId = p.ProductId
+        left join SupplierOverride so on so.SupplierId = p.SupplierId
+    where p.ProductId = any(string_to_array($1, ',', '')::uuid[])
+$$;
+
+-- Zero audits: products and suppliers whose overrides changed, whose items the web terminals under
+-- their root organization are to be sent again
+
+-- A branch (store) of a root organization whose stock goes to a web service; no procedure writes them.
+create table WebTerminalSubscription (
+    WebTerminalSubscriptionId uuid primary key,
+    RootOrganizationId uuid not null,
+    OrganizationBranchId uuid not null,
+    StoreCode int not null,
+    TerminalId uuid not null,
+    Login text,
+    Password text,
+    MaxRowQty int not null,
+    ReplicationFrequencySeconds int not null,
+    FullyQualifiedTaskType text,
+    WebServiceURL text,
+    IsEnabled boolean not null
+);
+
+-- The audits to do; no procedure writes them.
+create table ProductOverrideZeroAudit (
+    POZAId int generated always as identity primary key,
+    ProductId uuid not null,
+    RootOrganizationId uuid not null
+);
+
+create table SupplierOverrideZeroAudit (
+    SOZAId int generated always as identity primary key,
+    SupplierId uuid not null,
+    RootOrganizationId uuid not null
+);
+
+-- One row per audit and web terminal under its root organization.
+create function ProductOverride_GetOrganizationsUnder()
+returns table (POZAId int, ProductId uuid, OrganizationBranchId uuid, RootOrganizationId uuid, StoreCode int,
+    TerminalId uuid, Login text, Password text, MaxRowQty int, ReplicationFrequencySeconds int,
+    WebTerminalSubscriptionId uuid, FullyQualifiedTaskType text, WebServiceURL text, IsEnabled boolean)
+language sql as $$
+    select a.POZAId, a.ProductId, w.OrganizationBranchId, w.RootOrganizationId, w.StoreCode, w.TerminalId, w.Login,
+        w.Password, w.MaxRowQty, w.ReplicationFrequencySeconds, w.WebTerminalSubscriptionId, w.FullyQualifiedTaskType,
+        w.WebServiceURL, w.IsEnabled
+    from ProductOverrideZeroAudit a join WebTerminalSubscription w on w.RootOrganizationId = a.RootOrganizationId
+    order by a.POZAId
+$$;
+
+create function SupplierOverride_GetOrganizationsUnder()
+returns table (SOZAId int, SupplierId uuid, OrganizationBranchId uuid, RootOrganizationId uuid, StoreCode int,
+    TerminalId uuid, Login text, Password text, MaxRowQty int, ReplicationFrequencySeconds int,
+    WebTerminalSubscriptionId uuid, FullyQualifiedTaskType text, WebServiceURL text, IsEnabled boolean)
+language sql as $$
+    select a.SOZAId, a.SupplierId, w.OrganizationBranchId, w.RootOrganizationId, w.StoreCode, w.TerminalId, w.Login,
+        w.Password, w.MaxRowQty, w.ReplicationFrequencySeconds, w.WebTerminalSubscriptionId, w.FullyQualifiedTaskType,
+        w.WebServiceURL, w.IsEnabled
+    from SupplierOverrideZeroAudit a join WebTerminalSubscription w on w.RootOrganizationId = a.RootOrganizationId
+    order by a.SOZAId
+$$;
+
+create function ProductOverride_Zero_Audit_DeleteId(deleteId int)
+returns void language sql as $$
+    delete from ProductOverrideZeroAudit where POZAId = $1
+$$;
+
+create function SupplierOverride_Zero_Audit_DeleteId(deleteId int)
+returns void language sql as $$
+    delete from SupplierOverrideZeroAudit where SOZAId = $1
+$$;
+
+-- Every product item with what a web terminal shows of it; its UPC is its first UPC-E or UPC-A identifier.
+create view InventoryItem as
+    select it.ProductItemId, p.Sku, p.SupplierSku, it.Row, it.Col,
+        (select min(IdentifierValue) from Identifier where ParentId = it.ProductItemId and IdentifierTypeKey in (0, 1)) as UPC,
+        p.Brand, p.Summary, p.ProductId, p.OrganizationId, p.SupplierId
+    from ProductItem it join Product p on p.ProductId = it.ProductId;
+
+create function ProductOverride_Zero_Audit_GetAllInventoryItems(productId uuid)
+returns setof InventoryItem language sql as $$
+    select * from InventoryItem where ProductId = $1
+$$;
+
+create function SupplierOverride_Zero_Audit_GetAllInventoryItems(rootOrganizationId uuid, supplierId uuid)
+returns setof InventoryItem language sql as $$
+    select * from InventoryItem where OrganizationId = $1 and SupplierId = $2
+$$;
+
+-- E-commerce product push queue: products to create or update at a store adapter. ExportData and
+-- ResultData are JSON (ECommerceProductPushData, ECommerceProductPushResultData).
+
+create table ECommerceProductPushQueue (
+    Id int generated always as identity primary key,
+    OrganizationId uuid not null,
+    ExportData text not null,
+    Vendor text not null,
+    AdapterLabel text not null,
+    CreatedOn timestamp not null default timezone('utc', now()),
+    ModifiedOn timestamp not null default timezone('utc', now()),
+    ModifiedBy text,
+    WorkId uuid not null,
+    ResultData text,
+    ErrorReason text,
+    CompletedOn timestamp,
+    AccountId text
+);
+
+create function BrabenixX_UpdateECommerceProductPushQueue(organizationId uuid, exportData text, vendor text,
+    adapterLabel text, modifiedBy text, workId uuid, accountId text default null)
+returns void language sql as $$
+    insert into ECommerceProductPushQueue (OrganizationId, ExportData, Vendor, AdapterLabel, ModifiedBy, WorkId, AccountId)
+    values ($1, $2, $3, $4, $5, $6, $7)
+$$;
+
+create function BrabenixX_UpdateECommerceProductPushQueueItem(id int, resultData text, errorReason text,
+    completedOn timestamp)
+returns void language sql as $$
+    update ECommerceProductPushQueue
+    set ResultData = $2, ErrorReason = $3, CompletedOn = $4, ModifiedOn = timezone('utc', now())
+    where Id = $1
+$$;
+
+create function BrabenixX_DeleteECommerceProductPushQueue(workId uuid)
+returns void language sql as $$
+    delete from ECommerceProductPushQueue where WorkId = $1
+$$;
+
+-- The organization's first (oldest) pushes not completed yet.
+create function BrabenixX_LoadECommerceProductPushQueue(take int, organizationId uuid)
+returns setof ECommerceProductPushQueue language sql as $$
+    select * from ECommerceProductPushQueue where OrganizationId = $2 and CompletedOn is null order by Id limit $1
+$$;
+
+create function BrabenixX_LoadECommerceProductPushQueueByWorkId(workId uuid)
+returns setof ECommerceProductPushQueue language sql as $$
+    select * from ECommerceProductPushQueue where WorkId = $1 order by Id
+$$;
+
+-- The adapter identifiers of the products not pushed yet to the organization's adapter (any vendor or
+-- label when not given).
+create function BrabenixXGetPendingECommerceProductPushQueue(organizationId uuid, vendor text default null,
+    adapterLabel text default null)
+returns table (AdapterIdentifier text) language sql as $$
+    select ExportData::json #>> '{Product,AdapterIdentifier}' from ECommerceProductPushQueue
+    where OrganizationId = $1 and CompletedOn is null and ($2 is null or Vendor = $2) and ($3 is null or AdapterLabel = $3)
+    order by Id
+$$;
+
+-- Global product import: maps of catalog sizes to an organization's features, suppliers' brand
+-- settings, and the queue of products to import
+
+-- A size (SizeType, Size) of the catalog taken as a feature of the organization's feature category;
+-- a size type alone (Size '') maps to the category, with no feature.
+create table BrabenixXFeatureMap (
+    OrganizationId uuid not null,
+    FeatureCategoryId uuid not null,
+    FeatureId uuid,
+    SizeType text,
+    Size text not null,
+    CreatedOn timestamp not null default timezone('utc', now()),
+    ModifiedOn timestamp not null default timezone('utc', now()),
+    ModifiedBy text,
+    unique nulls not distinct (OrganizationId, SizeType, Size)
+);
+
+create function BrabenixX_UpdateFeatureMap(OrganizationId uuid, FeatureCategoryId uuid, Size text,
+    FeatureId uuid default null, SizeType text default null, ModifiedBy text default null)
+returns void language sql as $$
+    insert into BrabenixXFeatureMap (OrganizationId, FeatureCategoryId, Size, FeatureId, SizeType, ModifiedBy)
+    values ($1, $2, $3, $4, $5, $6)
+    on conflict (OrganizationId, SizeType, Size) do update
+        set FeatureCategoryId = excluded.FeatureCategoryId, FeatureId = excluded.FeatureId,
+            ModifiedBy = excluded.ModifiedBy, ModifiedOn = timezone('utc', now())
+$$;
+
+create function BrabenixX_DeleteFeatureMap(OrganizationId uuid, FeatureCategoryId uuid, FeatureId uuid default null)
+returns void language sql as $$
+    delete from BrabenixXFeatureMap
+    where OrganizationId = $1 and FeatureCategoryId = $2 and FeatureId is not distinct from $3
+$$;
+
+-- sizeTypes: a comma-separated list.
+create function BrabenixX_LoadFeatureMaps(organizationId uuid, sizeTypes text)
+returns setof BrabenixXFeatureMap language sql as $$
+    select * from BrabenixXFeatureMap where OrganizationId = $1 and SizeType = any(string_to_array($2, ','))
+$$;
+
+-- SupplierBrandTypeKey: how the import takes a product's brand from that supplier. Ids come as text.
+create table BrabenixXSupplierBrand (
+    SupplierId uuid primary key,
+    SupplierBrandTypeKey text not null
+);
+
+create function BrabenixX_UpdateSupplierBrand(supplierId text, supplierBrandTypeKey text)
+returns void language sql as $$
+    insert into BrabenixXSupplierBrand (SupplierId, SupplierBrandTypeKey) values ($1::uuid, $2)
+    on conflict (SupplierId) do update set SupplierBrandTypeKey = excluded.SupplierBrandTypeKey
+$$;
+
+create function BrabenixX_RemoveSupplierBrand(supplierId text)
+returns void language sql as $$
+    delete from BrabenixXSupplierBrand where SupplierId = $1::uuid
+$$;
+
+-- The brand settings of the organization's suppliers.
+create function BrabenixX_GetSupplierBrandByOrgId(organizationId text)
+returns table (SupplierId uuid, SupplierBrandTypeKey text) language sql as $$
+    select b.SupplierId, b.SupplierBrandTypeKey
+    from BrabenixXSupplierBrand b join Supplier s on s.SupplierId = b.SupplierId
+    where s.OrganizationId = $1::uuid
+$$;
+
+-- ImportData: the product's JSON; StartedOn and CompletedOn are set as its import runs.
+create table BrabenixXGlobalImporterQueue (
+    Id int generated always as identity primary key,
+    WorkId uuid not null,
+    OrganizationId uuid not null,
+    ImportData text not null,
+    ProductKey text not null,
+    Source text not null,
+    CreatedOn timestamp not null default timezone('utc', now()),
+    ModifiedOn timestamp not null default timezone('utc', now()),
+    ModifiedBy text,
+    StartedOn timestamp,
+    CompletedOn timestamp,
+    Summary text
+);
+
+-- With no Id a new entry, else every field of entry Id as given.
+create function BrabenixX_UpdateGlobalImporterQueue(WorkId uuid, OrganizationId uuid, ImportData text,
+    ProductKey text, Source text, ModifiedBy text, Id int default null, StartedOn timestamp default null,
+    CompletedOn timestamp default null, Summary text default null)
+returns void language sql as $$
+    insert into BrabenixXGlobalImporterQueue (WorkId, OrganizationId, ImportData, ProductKey, Source, ModifiedBy,
+        StartedOn, CompletedOn, Summary)
+    select $1, $2, $3, $4, $5, $6, $8, $9, $10 where $7 is null;
+
+    update BrabenixXGlobalImporterQueue
+    set WorkId = $1, OrganizationId = $2, ImportData = $3, ProductKey = $4, Source = $5, ModifiedBy = $6,
+        StartedOn = $8, CompletedOn = $9, Summary = $10, ModifiedOn = timezone('utc', now())
+    where Id = $7;
+$$;
+
+-- The first (oldest) entries not completed yet.
+create function BrabenixX_LoadGlobalImporterQueue(take int)
+returns setof BrabenixXGlobalImporterQueue language sql as $$
+    select * from BrabenixXGlobalImporterQueue where CompletedOn is null order by Id limit $1
+$$;
+
+-- The organization's entries not completed yet for the listed (comma-separated) product keys.
+create function BrabenixX_CheckExistingImporterQueue(organizationId uuid, productKeys text)
+returns setof BrabenixXGlobalImporterQueue language sql as $$
+    select * from BrabenixXGlobalImporterQueue
+    where OrganizationId = $1 and ProductKey = any(string_to_array($2, ',')) and CompletedOn is null
+    order by Id
+$$;
+
+create function BrabenixX_GetGlobalImportsByWorkId(workId uuid)
+returns setof BrabenixXGlobalImporterQueue language sql as $$
+    select * from BrabenixXGlobalImporterQueue where WorkId = $1 order by Id
+$$;
+
+-- Page product import: the queue of all the products read from a vendor's pages, as the global
+-- import's queue, with whether each was read and the product it became
+
+create table BrabenixXPageImporterQueue (
+    Id int generated always as identity primary key,
+    WorkId uuid not null,
+    OrganizationId uuid not null,
+    ImportData text not null,
+    ProductKey text not null,
+    Source text not null,
+    CreatedOn timestamp not null default timezone('utc', now()),
+    ModifiedOn timestamp not null default timezone('utc', now()),
+    ModifiedBy text,
+    StartedOn timestamp,
+    CompletedOn timestamp,
+    Summary text,
+    Read boolean not null,
+    ProductId uuid
+);
+
+-- With no Id a new entry, else every field of entry Id as given.
+create function BrabenixX_UpdatePageImporterQueue(WorkId uuid, OrganizationId uuid, ImportData text,
+    ProductKey text, Source text, ModifiedBy text, Read boolean, Id int default null, StartedOn timestamp default null,
+    CompletedOn timestamp default null, Summary text default null, ProductId uuid default null)
+returns void language sql as $$
+    insert into BrabenixXPageImporterQueue (WorkId, OrganizationId, ImportData, ProductKey, Source, ModifiedBy, Read,
+        StartedOn, CompletedOn, Summary, ProductId)
+    select $1, $2, $3, $4, $5, $6, $7, $9, $10, $11, $12 where $8 is null;
+
+    update BrabenixXPageImporterQueue
+    set WorkId = $1, OrganizationId = $2, ImportData = $3, ProductKey = $4, Source = $5, ModifiedBy = $6, Read = $7,
+        StartedOn = $9, CompletedOn = $10, Summary = $11, ProductId = $12, ModifiedOn = timezone('utc', now())
+    where Id = $8;
+$$;
+
+create function BrabenixX_DeletePageImporterQueue(workId uuid)
+returns void language sql as $$
+    delete from BrabenixXPageImporterQueue where WorkId = $1
+$$;
+
+create function BrabenixX_GetPageImportsByWorkId(workId uuid)
+returns setof BrabenixXPageImporterQueue language sql as $$
+    select * from BrabenixXPageImporterQueue where WorkId = $1 order by Id
+$$;
+
+-- E-commerce order-status queue: order lines whose status is to be sent to a store adapter.
+-- OrderData: a JSON array of EcommerceOrderStatusData.
+
+create table ECommerceUpdateOrderStatusQueue (
+    Id bigint generated always as identity primary key,
+    WorkId uuid not null,
+    OrganizationId uuid not null,
+    Vendor text,
+    OrderData text,
+    ModifiedBy text,
+    CreatedOn timestamp not null default timezone('utc', now()),
+    CompletedOn timestamp
+);
+
+create function ECommerceUpdateOrderStatusQueue_Insert(workId uuid, organizationId uuid, vendor text, orderData text,
+    modifiedBy text, completedOn timestamp)
+returns void language sql as $$
+    insert into ECommerceUpdateOrderStatusQueue (WorkId, OrganizationId, Vendor, OrderData, ModifiedBy, CompletedOn)
+    values ($1, $2, $3, $4, $5, $6)
+$$;
+
+create function ECommerceUpdateOrderStatusQueue_Delete(workId uuid)
+returns void language sql as $$
+    delete from ECommerceUpdateOrderStatusQueue where WorkId = $1
+$$;
+
+create function ECommerceUpdateOrderStatusQueue_LoadByWorkId(workId uuid)
+returns setof ECommerceUpdateOrderStatusQueue language sql as $$
+    select * from ECommerceUpdateOrderStatusQueue where WorkId = $1 order by Id
 $$;

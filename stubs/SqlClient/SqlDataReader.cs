@@ -38,7 +38,11 @@ namespace System.Data.SqlClient
 
         public DateTime GetDateTime(int i) => reader.GetDateTime(i);
 
-        public object GetValue(int i) => reader.GetValue(i);
+        /// <summary>
+        /// The schema's smallint stands for SQL Server's tinyint (read by GetByte), so its values come
+        /// back as byte, as SqlClient gives tinyint.
+        /// </summary>
+        public object GetValue(int i) => reader.GetValue(i) is short value ? (byte)value : reader.GetValue(i);
 
         public bool IsDBNull(int i) => reader.IsDBNull(i);
 
