@@ -1767,11 +1767,8 @@ namespace MelroRia
             /// name associated with the destination merchant account this transaction is
             /// intended for
             /// </param>
-            public static Response GetTerminalConnectionStatus(this IMelroRiaClient operations, int terminalIdentifier, string username = default(string), string password = default(string), string merchant = default(string))
+            public static TerminalConnectionStatusResponse GetTerminalConnectionStatus(this IMelroRiaClient operations, int terminalIdentifier, string username = default(string), string password = default(string), string merchant = default(string))
             {
-                    // The async form yields a TerminalConnectionStatusResponse, but this method
-                    // returns it typed as Response. Callers who need the connection status fields
-                    // should call GetTerminalConnectionStatusAsync, which keeps the specific type.
                     return operations.GetTerminalConnectionStatusAsync(terminalIdentifier, username, password, merchant).GetAwaiter().GetResult();
             }
 
