@@ -108,6 +108,7 @@ namespace Hosts
                         && (customer == null || t.CustomerId == customer)
                         && (invoice == null || t.ReconciliationData?.InvoiceNumber == invoice)
                         && (last4 == null || t.AccountLast4 == last4)
+                        // Every transaction here comes through the API, create source 1 (Integration).
                         && (call.Int("createSource") is null or 0 or 1)
                         && (id == null || t.TransactionID == id);
                 });
