@@ -9,6 +9,18 @@ namespace Zenlelix.Common.Email
 {
     public class InternalEmailHandler
     {
+        private readonly string mailUrl;
+        private readonly string apiKey;
+
+        /// <summary>
+        /// The mail service's URL and key default to <see cref="Constants"/>; a caller may give others.
+        /// </summary>
+        public InternalEmailHandler(string mailUrl = Constants.MAILGUN_URL, string apiKey = Constants.MAILGUN_API_KEY)
+        {
+            this.mailUrl = mailUrl;
+            this.apiKey = apiKey;
+        }
+
         /// <summary>
         /// In QA both the subject and the sender get a "QA-" prefix so test mail stands out.
         /// </summary>
@@ -20,9 +32,9 @@ namespace Zenlelix.Common.Email
                 from = "QA-" + from;
             }
 
-            var client = new RestClient("https://api.mailgun.net/v3")
+            var client = new RestClient(mailUrl)
             {
-                Authenticator = new HttpBasicAuthenticator("api", "YOUR_MAILGUN_API_KEY")
+                Authenticator = new HttpBasicAuthenticator("api", apiKey)
             };
 
             // Don't allow to send any email that would be other than from our Mailgun managed email subdomain
@@ -33,17 +45,17 @@ namespace Zenlelix.Common.Email
             {
                 from = from.Substring(0, fromHead);
             }
-            from = from + "@" + "mail.example";
+            from = from + "@" + Constants.MAILGUN_DOMAIN;
 
             var request = new RestRequest();
             // Fills the {domain} segment of the resource path below, giving
-            // "mail.example/messages".
-            request.AddParameter("domain", "mail.example", ParameterType.UrlSegment);
+            // "{MAILGUN_DOMAIN}/messages".
+            request.AddParameter("domain", Constants.MAILGUN_DOMAIN, ParameterType.UrlSegment);
             request.Resource = "{domain}/messages";
             request.AddParameter("from", from);
             request.AddParameter("subject", subject);
             request.AddParameter("html", htmlBody);
-            request.AddParameter("h:Reply-To", "no-reply@mail.example");
+            request.AddParameter("h:Reply-To", "no-reply@" + Constants.MAILGUN_DOMAIN);
             request.AddParameter("to", to);
             if (!string.IsNullOrEmpty(extraMessageInfo))
             {
