@@ -1,7 +1,11 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Enterprise.Tests.ZenlelixCommon.Sql;
 using Xunit;
 using Zenlelix.Common;
+using Zenlelix.Common.RICSX;
 using Zenlelix.Common.RICSX.Clients;
 using Zenlelix.Common.RICSX.Messages;
 using static Zenlelix.Common.RICSX.Messages.SetPriceParameters;
@@ -50,6 +54,26 @@ namespace Enterprise.Tests.ZenlelixCommon.Gateway
 
             Assert.Equal("1 prices set.", result.Message);
             Assert.Equal(59.99M, (decimal)StandIns.Hosts.Gateway.Area<Hosts.GatewayPrices>().Prices[(tenantId, "100", "L1", "Retail", "Default")]["Amount"]);
+        }
+
+        [Fact]
+        public async Task Prices_in_the_database_are_pushed_for_one_and_for_all_locations()
+        {
+            var client = GatewayClients.NewTenant(out var tenantId);
+            var (first, second, item, changed) = (Guid.NewGuid(), Guid.NewGuid(), Guid.NewGuid(), new DateTime(2024, 3, 1));
+            Db.Execute("insert into ProductItemPrice values ($1, $2, 10, 8, 4, $3, null, $4)", first, item, new DateTime(2024, 2, 1), changed);
+            Db.Execute("insert into ProductItemPrice values ($1, $2, 12, null, null, null, null, $3)", second, item, changed);
+            var pusher = new BrabenixXInventoryPricePusher(StandIns.ConnectionString, new Dictionary<Guid, string> { [item] = "100" }, client);
+            var prices = StandIns.Hosts.Gateway.Area<Hosts.GatewayPrices>().Prices;
+            decimal? Amount(string locationId, string type, string reference) => (decimal?)prices.GetValueOrDefault((tenantId, item.ToString(), locationId, type, reference))?["Amount"];
+
+            var one = await pusher.PushAllPricesAtLocation(first, "L1", new[] { item }, null, default);
+            Assert.Equal((3, changed, (decimal?)null), (one.RecordsPushed, one.MostRecentUpdated, Amount("L2", "Retail", "Default")));
+            Assert.Equal(new decimal?[] { 10M, 8M, 4M }, new[] { ("Retail", "Default"), ("Markdown", "DefaultMarkdown"), ("Cost", "DefaultCost") }.Select(price => Amount("L1", price.Item1, price.Item2)));
+
+            var all = await pusher.PushAllPricesAllLocations(new[] { (first, "L1"), (second, "L2") }, null, default);
+            Assert.Equal((6, (string)null), (all.RecordsPushed, all.Error));
+            Assert.Equal((12M, 0M), (Amount("L2", "Retail", "Default"), Amount("L2", "Cost", "DefaultCost")));
         }
     }
 }
