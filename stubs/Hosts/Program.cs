@@ -1,6 +1,5 @@
 // Runs the stand-in servers (see StandInHosts.cs) for the examples and prints their addresses.
 using System;
-using System.Threading;
 using System.Threading.Tasks;
 
 namespace Hosts
@@ -18,9 +17,7 @@ namespace Hosts
             Console.WriteLine("taldeto:    " + hosts.TaldeToAddress);
             Console.WriteLine("servicebus: " + hosts.ServiceBus.ConnectionString);
             Console.WriteLine("Press Ctrl+C to stop.");
-            var stop = new TaskCompletionSource();
-            Console.CancelKeyPress += (sender, e) => { e.Cancel = true; stop.TrySetResult(); };
-            await stop.Task;
+            await hosts.WaitForShutdownAsync();
         }
     }
 }

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
+using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
 
 namespace Hosts
@@ -55,6 +56,14 @@ namespace Hosts
             hosts.BaseAddress = new Uri(hosts.app.Urls.First().TrimEnd('/') + "/");
             await hosts.ServiceBus.StartAsync(amqpPort);
             return hosts;
+        }
+
+        /// <summary>
+        /// Completes when the process is asked to stop (Ctrl+C or SIGTERM).
+        /// </summary>
+        public Task WaitForShutdownAsync()
+        {
+            return app.WaitForShutdownAsync();
         }
 
         public async ValueTask DisposeAsync()
