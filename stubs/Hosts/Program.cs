@@ -1,5 +1,6 @@
 // Runs the stand-in servers (see StandInHosts.cs) for the examples and prints their addresses.
 using System;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Threading.Tasks;
 
@@ -20,6 +21,7 @@ namespace Hosts
             Console.WriteLine("Press Ctrl+C to stop.");
             var stop = new TaskCompletionSource();
             Console.CancelKeyPress += (sender, e) => { e.Cancel = true; stop.TrySetResult(); };
+            using var terminate = PosixSignalRegistration.Create(PosixSignal.SIGTERM, context => { context.Cancel = true; stop.TrySetResult(); });
             await stop.Task;
         }
     }
