@@ -14,13 +14,21 @@ namespace Enterprise.Tests.ZenlelixCommon
             var error = BrabenixXLogger.BrabenixXError;
             var logged = new List<string>();
             var failure = new InvalidOperationException("boom");
+            // Gateway tests running in parallel log through the same hooks; only this test's message counts.
+            var dispatch = "Message Dispatch " + Guid.NewGuid();
             try
             {
-                CommonBase.InitBrabenixXInfo((message, logInfo, organizationId, application) => logged.Add(message + "/" + logInfo.MessageName + "/" + application));
-                CommonBase.InitBrabenixXError((message, ex, logInfo, organizationId, application) => logged.Add(message + "/" + ex.Message));
+                CommonBase.InitBrabenixXInfo((message, logInfo, organizationId, application) =>
+                {
+                    if (message == dispatch) logged.Add(message + "/" + logInfo.MessageName + "/" + application);
+                });
+                CommonBase.InitBrabenixXError((message, ex, logInfo, organizationId, application) =>
+                {
+                    if (message == dispatch) logged.Add(message + "/" + ex.Message);
+                });
 
-                BrabenixXLogger.BrabenixXInfo("Message Dispatch", new BrabenixXLogInfo { MessageName = "GetPrice" }, Guid.Empty, BrabenixXApplications.SaleReception);
-                BrabenixXLogger.BrabenixXError("Message Dispatch", failure, new BrabenixXLogInfo(), null, BrabenixXApplications.Other);
+                BrabenixXLogger.BrabenixXInfo(dispatch, new BrabenixXLogInfo { MessageName = "GetPrice" }, Guid.Empty, BrabenixXApplications.SaleReception);
+                BrabenixXLogger.BrabenixXError(dispatch, failure, new BrabenixXLogInfo(), null, BrabenixXApplications.Other);
             }
             finally
             {
@@ -28,7 +36,7 @@ namespace Enterprise.Tests.ZenlelixCommon
                 CommonBase.InitBrabenixXError(error);
             }
 
-            Assert.Equal(new[] { "Message Dispatch/GetPrice/SaleReception", "Message Dispatch/boom" }, logged);
+            Assert.Equal(new[] { dispatch + "/GetPrice/SaleReception", dispatch + "/boom" }, logged);
         }
     }
 }
