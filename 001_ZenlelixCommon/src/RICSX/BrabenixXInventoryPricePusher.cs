@@ -245,8 +245,8 @@ namespace Zenlelix.Common.RICSX
                 }
             }
 
-            // RecordsPushed counts the rows built, even when the request failed.
-            return new PushResult { Error = error, MostRecentUpdated = latestUpdate, PageCount = 1, RecordsPushed = setList.Count() };
+            // A refused page pushed nothing.
+            return new PushResult { Error = error, MostRecentUpdated = latestUpdate, PageCount = 1, RecordsPushed = error == null ? setList.Count() : 0 };
         }
 
         /// <summary>

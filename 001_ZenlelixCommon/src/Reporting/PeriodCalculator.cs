@@ -367,7 +367,7 @@ namespace Zenlelix.Common.Reporting
                     // If the Monday of last week is a future date then use the Monday of the week before. This can happen if
                     // the user doesn't choose a Period Days in Arrears that aligns with the User Defined Week that the 
                     // distributor uses.
-                    if (p.FromDate.Value.AddDays(6) >= this.OrgTimeNow)
+                    if (p.FromDate.Value.AddDays(6) >= this.OrgTimeNow.Date)
                     {
                         p.FromDate = p.FromDate.Value.AddDays(-7);
                     }

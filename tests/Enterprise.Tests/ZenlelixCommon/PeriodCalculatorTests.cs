@@ -28,6 +28,8 @@ namespace Enterprise.Tests.ZenlelixCommon
             AssertRange(new DateTime(2024, 3, 1), new DateTime(2024, 3, 12), Dates(PeriodCalculator.MONTH_TO_DATE));
             AssertRange(new DateTime(2024, 3, 10), new DateTime(2024, 3, 12), Dates(PeriodCalculator.WEEK_TO_DATE));
             AssertRange(new DateTime(2024, 3, 3), new DateTime(2024, 3, 9), Dates(PeriodCalculator.PREVIOUS_WEEK));
+            // On the week's last day, after midnight, the week still running is not the previous one.
+            AssertRange(new DateTime(2025, 7, 6), new DateTime(2025, 7, 12), Dates(PeriodCalculator.PREVIOUS_WEEK, c => c.OrgTimeNow = new DateTime(2025, 7, 19, 14, 20, 0)));
             AssertRange(new DateTime(2024, 2, 1), new DateTime(2024, 2, 29), Dates(PeriodCalculator.PREVIOUS_MONTH));
             AssertRange(new DateTime(2024, 1, 1), new DateTime(2024, 3, 12), Dates(PeriodCalculator.LAST_NUM_MONTHS, c => c.Months = 3));
             AssertRange(new DateTime(2024, 2, 25), new DateTime(2024, 3, 12), Dates(PeriodCalculator.PREVIOUS_N_WEEKS, c => c.Weeks = 3));

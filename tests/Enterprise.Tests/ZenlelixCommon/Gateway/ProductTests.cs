@@ -57,7 +57,7 @@ namespace Enterprise.Tests.ZenlelixCommon.Gateway
         }
 
         [Fact]
-        public async Task Prices_in_the_database_are_pushed_for_one_and_for_all_locations()
+        public async Task Prices_in_the_database_are_pushed_for_one_and_for_all_locations_and_a_refused_push_counts_none()
         {
             var client = GatewayClients.NewTenant(out var tenantId);
             var (first, second, item, changed) = (Guid.NewGuid(), Guid.NewGuid(), Guid.NewGuid(), new DateTime(2024, 3, 1));
@@ -74,6 +74,10 @@ namespace Enterprise.Tests.ZenlelixCommon.Gateway
             var all = await pusher.PushAllPricesAllLocations(new[] { (first, "L1"), (second, "L2") }, null, default);
             Assert.Equal((6, (string)null), (all.RecordsPushed, all.Error));
             Assert.Equal((12M, 0M), (Amount("L2", "Retail", "Default"), Amount("L2", "Cost", "DefaultCost")));
+
+            var refused = await new BrabenixXInventoryPricePusher(StandIns.ConnectionString, new Dictionary<Guid, string> { [item] = "100" }, GatewayClients.Api("unknown"))
+                .PushAllPricesAllLocations(new[] { (first, "L1"), (second, "L2") }, null, default);
+            Assert.Equal((0, true), (refused.RecordsPushed, refused.Error != null));
         }
     }
 }
