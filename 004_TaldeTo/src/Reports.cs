@@ -631,22 +631,18 @@ namespace TaldeTo
                 recordcountonly = false;
             }
 
-            /// <summary>
-            /// Values in this method are handed to the parameter helpers without a UrlEncode call,
-            /// unlike the other request types.
-            /// </summary>
             public string Serialize()
             {              
                 // recordcountonly is sent as the literal text "true" or "false" rather than the C#
                 // Boolean.ToString casing.
                 return Utility.parameters(
-                      Utility.required("username", username)
-                    + Utility.and(Utility.defaulted("password", password, ""))
-                    + Utility.and(Utility.required("startdate", startdate))
-                    + Utility.and(Utility.required("enddate", enddate))
+                      Utility.required("username", Utility.UrlEncode(username))
+                    + Utility.and(Utility.defaulted("password", Utility.UrlEncode(password), ""))
+                    + Utility.and(Utility.required("startdate", Utility.UrlEncode(startdate)))
+                    + Utility.and(Utility.required("enddate", Utility.UrlEncode(enddate)))
                     + Utility.and(Utility.required("recordcountonly", ((recordcountonly == true) ? "true" : "false")))
                     + Utility.and(Utility.required("maxrecords", maxrecords.ToString()))                 
-                    + Utility.and(Utility.required("searchxml", "<search>"
+                    + Utility.and(Utility.required("searchxml", Utility.UrlEncode("<search>"
                       + Utility.optionalxml("clientid", clientid.ToString())
                       + Utility.xml("siteid", siteid.ToString(), true)
                       + Utility.xml("firstname", firstname, true)
@@ -654,6 +650,7 @@ namespace TaldeTo
                       + Utility.xml("city", city, true)
                       + Utility.xml("state", state, true)
                       + Utility.xml("zip", zip, true)
+                      + Utility.xml("email", email, true)
                       + Utility.xml("amount", amount, true)
                       + Utility.xml("clienttransref", clienttransref, true)
                       + Utility.xml("transtype", transtype, true)
@@ -663,7 +660,7 @@ namespace TaldeTo
                       + Utility.xml("server", clerkname, true)
                       + Utility.xml("gateid", gateid.ToString(), true)
                       + Utility.xml("reverseorder", "1", true)
-                      + "</search>")));
+                      + "</search>"))));
             }
         }
 

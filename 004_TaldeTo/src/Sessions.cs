@@ -235,11 +235,11 @@ namespace TaldeTo {
                 // defaulted with an empty default. The search criteria are nested as one searchxml
                 // parameter.
                 return Utility.parameters (
-                    Utility.required("username", username) +
-                    Utility.and(Utility.defaulted("password", password, "")) +
-                    Utility.and(Utility.required("startdate", startdate)) +
-                    Utility.and(Utility.required("enddate", enddate)) +
-                    Utility.and(Utility.required("searchxml", Utility.xml("search",
+                    Utility.required("username", Utility.UrlEncode(username)) +
+                    Utility.and(Utility.defaulted("password", Utility.UrlEncode(password), "")) +
+                    Utility.and(Utility.required("startdate", Utility.UrlEncode(startdate))) +
+                    Utility.and(Utility.required("enddate", Utility.UrlEncode(enddate))) +
+                    Utility.and(Utility.required("searchxml", Utility.UrlEncode(Utility.xml("search",
                         Utility.xml("clientid", clientid.ToString(), true) +
                         Utility.xml("siteid", siteid.ToString(), true) +
                         Utility.xml("sessionid", sessionid.ToString(), true) +
@@ -251,7 +251,7 @@ namespace TaldeTo {
                         Utility.xml("gateid", gateid.ToString(), true) +
                         Utility.xml("completed", completed.ToString(), true) +
                         Utility.xml("cancelled", cancelled.ToString(), true) +
-                        Utility.xml("reverseorder", "1", true), false) // be explicit about reverse order unless we want descending - which is admittidly the more common query
+                        Utility.xml("reverseorder", "1", true), false)) // be explicit about reverse order unless we want descending - which is admittidly the more common query
                     ))
                 );
             }
@@ -932,10 +932,12 @@ namespace TaldeTo {
                 reply.invoiceno = Utility.XMLExtract(buffer, "invoiceno");
                 reply.corporatecardindicator = Utility.XMLExtract(buffer, "corporatecardindicator");
                 reply.processor_token = Utility.XMLExtract(buffer, "processor_token");
+                reply.approvedamt = Utility.XMLExtract(buffer, "approvedamt");
+                reply.tip = Utility.XMLExtract(buffer, "tip");
+                reply.bal = Utility.XMLExtract(buffer, "bal");
 
                 // The keys are upper-cased here, which fixes the case in which XMLExtractAll
-                // receives them. Approvedamt, tip and bal are also in this list, although no field
-                // above reads them.
+                // receives them.
                 var dictionarykeys = new List<String>();
                 dictionarykeys.Add("sessionid".ToUpper());
                 dictionarykeys.Add("completed".ToUpper());

@@ -74,6 +74,8 @@ namespace Hosts
                 ["completed"] = completed, ["approved"] = completed, ["cancelled"] = Cancelled.ToString().ToLowerInvariant(),
                 ["declinecount"] = DeclineCount.ToString(), ["decline_count"] = DeclineCount.ToString(), ["declinestr"] = DeclineStr, ["reason"] = DeclineStr,
                 ["gateid"] = Payment == null ? "" : card.GateId.ToString(), ["approvedamt"] = Payment == null ? "" : card.Values()["amount"],
+                ["tip"] = Payment == null ? "" : card.Details.GetValueOrDefault("tip", "0.00"),
+                ["bal"] = Payment == null ? "" : (Amount - card.Amount).ToString("0.00", CultureInfo.InvariantCulture),
                 ["authcode"] = card.AuthCode, ["cardtype"] = Payment == null ? "" : card.CardType,
                 ["first6"] = card.CardNumber.Length >= 6 ? card.CardNumber.Substring(0, 6) : "", ["last4"] = card.Last4,
                 ["expmonth"] = card.ExpMonth, ["expyear"] = card.ExpYear, ["processor_token"] = card.Token, ["processortoken"] = card.Token,

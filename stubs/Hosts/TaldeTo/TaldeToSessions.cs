@@ -10,7 +10,7 @@ namespace Hosts
 {
     public partial class TaldeToHost
     {
-        private const string CheckNames = "sessionid completed approved declinecount gateid transtype authcode declinestr cardtype first6 last4 expmonth expyear processor_token approvedamt";
+        private const string CheckNames = "sessionid completed approved declinecount gateid transtype authcode declinestr cardtype first6 last4 expmonth expyear processor_token approvedamt tip bal";
         private const string SessionNames = "sessionid date formname clientid siteid priceid transtype first6 last4 approved amount approvedamt reason gateid authcode cancelled completed processortoken decline_count";
 
         private readonly List<TaldeToSession> sessions = new List<TaldeToSession>();

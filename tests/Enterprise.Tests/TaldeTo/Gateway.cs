@@ -20,11 +20,12 @@ namespace Enterprise.Tests.TaldeTo
 
         public static int NewSite() => Interlocked.Increment(ref lastSite);
 
-        public static Transact.ProcessTransactionReply Sale(Transact transact, int site, string amount, string transtype = "sale", string card = "4111111111111111") =>
+        public static Transact.ProcessTransactionReply Sale(Transact transact, int site, string amount, string transtype = "sale", string card = "4111111111111111",
+            string lastname = "Lovelace", string email = "") =>
             transact.ProcessTransaction(new Transact.ProcessTransactionRequest
             {
                 username = Username, password = Password, siteid = site, transtype = transtype, amount = amount, cardnumber = card,
-                expmonth = "12", expyear = (DateTime.Today.Year + 2).ToString(), firstname = "Ada", lastname = "Lovelace", clerkname = "Sam",
+                expmonth = "12", expyear = (DateTime.Today.Year + 2).ToString(), firstname = "Ada", lastname = lastname, email = email, clerkname = "Sam",
             });
     }
 }

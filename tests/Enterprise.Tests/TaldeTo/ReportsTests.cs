@@ -43,6 +43,22 @@ namespace Enterprise.Tests.TaldeTo
         }
 
         [Fact]
+        public void A_search_by_last_name_or_email_finds_just_its_transaction()
+        {
+            int site = NewSite();
+            var transact = new Transact(Url, Url);
+            var reports = new Reports(Url, Url);
+            Sale(transact, site, "10.00");
+            var rourke = Sale(transact, site, "11.00", lastname: "O'Rourke");
+            var mailed = Sale(transact, site, "12.00", email: "ada@example.com");
+
+            var byName = reports.SearchTransactions(new Reports.SearchTransactionsRequest { username = Username, password = Password, siteid = site, lastname = "O'Rourke" });
+            Assert.Equal(rourke.gateid, Assert.Single(byName.transactions).gateid.ToString());
+            var byEmail = reports.SearchTransactions(new Reports.SearchTransactionsRequest { username = Username, password = Password, siteid = site, email = "ada@example.com" });
+            Assert.Equal(mailed.gateid, Assert.Single(byEmail.transactions).gateid.ToString());
+        }
+
+        [Fact]
         public void A_gateway_error_reaches_the_reply_with_no_records()
         {
             var reports = new Reports(Url, Url);

@@ -28,7 +28,7 @@ namespace Enterprise.Tests.TaldeTo
             Assert.True((await http.PostAsync(sessions.ShowSessionURL(id), card)).IsSuccessStatusCode);
 
             var check = sessions.CheckSession(new Sessions.CheckSessionRequest { username = Username, password = Password, sessionid = id, userfields = { ["note"] = "rush" } });
-            Assert.Equal(("true", "true", "411111", "1111"), (check.completed, check.approved, check.first6, check.last4));
+            Assert.Equal(("true", "true", "12.00", "0.00", "0.00", "411111", "1111"), (check.completed, check.approved, check.approvedamt, check.tip, check.bal, check.first6, check.last4));
             Assert.Equal(new Dictionary<string, string> { ["ordernumber"] = "A-17", ["note"] = "rush" }, check.userfields);
             Assert.Equal("rush", sessions.GetSessionFields(new Sessions.GetSessionFieldsRequest { username = Username, password = Password, sessionid = id }).fields["note"]);
 
