@@ -608,16 +608,17 @@ language sql as $$
     select ParentId, IdentifierValue from Identifier where ParentId = any(string_to_array($1, ',')::uuid[])
 $$;
 
--- The listed products (an empty entry, from a null id, matches none) with each of their overrides and
--- each of their supplier's overrides, or nulls where there are none; the caller judges them.
+-- The listed products (an empty entry, from a null id, matches none), one row each: the product's
+-- IsSellableOnline override (type 8) and, in SupplierOverrideTypeKey and TypeKeyValue, its supplier's
+-- IsSellableType (override type 19), or nulls where there are none; the caller judges them.
 create function Product_IsSellableOnline(allProductIds text)
 returns table (ProductId uuid, ProductOverrideTypeKey int, StringValue text, SupplierOverrideTypeKey smallint,
     TypeKeyValue smallint)
 language sql as $$
-    select p.ProductId, po.ProductOverrideTypeKey, po.StringValue, so.SupplierOverrideTypeKey, so.TypeKeyValue
+    select p.ProductId, po.ProductOverrideTypeKey, po.StringValue, so.TypeKeyValue, so.TypeKeyValue
     from Product p
-        left join ProductOverride po on po.ProductId = p.ProductId
-        left join SupplierOverride so on so.SupplierId = p.SupplierId
+        left join ProductOverride po on po.ProductId = p.ProductId and po.ProductOverrideTypeKey = 8
+        left join SupplierOverride so on so.SupplierId = p.SupplierId and so.SupplierOverrideTypeKey = 19
     where p.ProductId = any(string_to_array($1, ',', '')::uuid[])
 $$;
 

@@ -66,18 +66,23 @@ namespace Enterprise.Tests.ZenlelixCommon.Sql
             var org = Guid.NewGuid();
             var supplier = Guid.NewGuid();
             Db.Execute("insert into SupplierOverride values ($1, 2, 1)", supplier);
+            // The supplier's IsSellableType (19) is Selected (2); its Fax (2) above must not count.
+            Db.Execute("insert into SupplierOverride values ($1, $2, $3)", supplier, (short)19, (short)2);
             var plain = Guid.NewGuid();
             var notOnline = Guid.NewGuid();
             var online = Guid.NewGuid();
-            var otherOverride = Guid.NewGuid();
+            var notOnlineWithComment = Guid.NewGuid();
             AddProduct(plain, org, null);
-            foreach (var (product, type, value) in new[] { (notOnline, 8, "false"), (online, 8, "true"), (otherOverride, 6, "true") })
+            foreach (var product in new[] { notOnline, online, notOnlineWithComment })
             {
                 AddProduct(product, org, supplier);
+            }
+            foreach (var (product, type, value) in new[] { (notOnline, 8, "false"), (online, 8, "true"), (notOnlineWithComment, 8, "false"), (notOnlineWithComment, 6, "Gift wrap") })
+            {
                 Db.Execute("insert into ProductOverride values ($1, $2, $3)", product, type, value);
             }
 
-            var sellable = IsSellableOnlineTable.CheckIsSellableOnline(new Guid?[] { plain, notOnline, null, online, otherOverride, Guid.NewGuid() }, Cs);
+            var sellable = IsSellableOnlineTable.CheckIsSellableOnline(new Guid?[] { plain, notOnline, null, online, notOnlineWithComment, Guid.NewGuid() }, Cs);
 
             Assert.Equal(new[] { plain, online }.OrderBy(id => id), sellable.Keys.OrderBy(id => id));
         }
