@@ -57,6 +57,7 @@ namespace System.Data.SqlClient
         /// and quoted, matching the schema's unquoted (so folded) names whatever case the caller uses.
         /// A parameter whose value is C# null is left out, so the function's default applies.
         /// DateTimes go as PostgreSQL timestamp (no time zone), as SQL Server's datetime keeps them.
+        /// A string longer than its parameter's Size (when above 0) is cut to it, as SqlClient does.
         /// </summary>
         private NpgsqlCommand Build()
         {
@@ -67,7 +68,8 @@ namespace System.Data.SqlClient
             command = new NpgsqlCommand(text, connection.Connection, Transaction?.Transaction);
             foreach (var argument in arguments)
             {
-                var value = argument.Value is DateTime time ? DateTime.SpecifyKind(time, DateTimeKind.Unspecified) : argument.Value;
+                var value = argument.Value is DateTime time ? DateTime.SpecifyKind(time, DateTimeKind.Unspecified)
+                    : argument.Value is string s && argument.Size > 0 && s.Length > argument.Size ? s.Substring(0, argument.Size) : argument.Value;
                 command.Parameters.Add(new NpgsqlParameter { Value = value });
             }
             return command;

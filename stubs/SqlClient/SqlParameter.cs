@@ -1,4 +1,4 @@
-// Stand-in for System.Data.SqlClient's SqlParameter: a name and a value.
+// Stand-in for System.Data.SqlClient's SqlParameter: a name, a value and a size.
 namespace System.Data.SqlClient
 {
     public class SqlParameter
@@ -10,5 +10,10 @@ namespace System.Data.SqlClient
         /// DBNull.Value passes NULL.
         /// </summary>
         public object Value { get; set; }
+
+        /// <summary>
+        /// Above 0, a longer string value is cut to this many characters when the command runs.
+        /// </summary>
+        public int Size { get; set; }
     }
 }

@@ -17,7 +17,7 @@ namespace System.Data.SqlClient
         }
 
         /// <summary>
-        /// The type and size are not kept: PostgreSQL takes each argument's type from the function.
+        /// The type is not kept: PostgreSQL takes each argument's type from the function. The size, where given, is kept.
         /// </summary>
         public SqlParameter Add(string parameterName, SqlDbType sqlDbType)
         {
@@ -26,7 +26,9 @@ namespace System.Data.SqlClient
 
         public SqlParameter Add(string parameterName, SqlDbType sqlDbType, int size)
         {
-            return AddWithValue(parameterName, null);
+            var parameter = AddWithValue(parameterName, null);
+            parameter.Size = size;
+            return parameter;
         }
     }
 }
