@@ -1,4 +1,5 @@
-// Runs the stand-in servers (see StandInHosts.cs) for the examples and prints their addresses.
+// Runs the stand-in servers (see StandInHosts.cs) for the examples and prints their addresses and the
+// id of the one MelroRia terminal it registers at start.
 using System;
 using System.Threading.Tasks;
 
@@ -14,6 +15,7 @@ namespace Hosts
             Console.WriteLine("gateway:    " + hosts.GatewayAddress);
             Console.WriteLine("mailgun:    " + hosts.MailgunAddress);
             Console.WriteLine("melroria:   " + hosts.MelroRiaAddress);
+            Console.WriteLine("terminal:   " + hosts.MelroRia.AddTerminal().Id);
             Console.WriteLine("taldeto:    " + hosts.TaldeToAddress);
             Console.WriteLine("servicebus: " + hosts.ServiceBus.ConnectionString);
             Console.WriteLine("Press Ctrl+C to stop.");

@@ -2,9 +2,9 @@
 // stores one with its vendor's credentials, Start/StopECommerceAdapter run or stop it,
 // UpdateECommerceSyncTime sets what it syncs and from when (kept as its AdapterStartDate), REST GET
 // v1/ECommerce/GetECommerceAccounts and v1/amazon/accounts/{id} read them back; ValidateECommerceAdapterCredentials
-// names the credentials missing, CheckExistingAmazonId finds the tenant of a seller. The other e-commerce
-// areas find adapters here and log their feeds and errors, which GetECommerceAdapterFeedHistory and
-// GetECommerceErrors read.
+// names the credentials missing of a vendor whose credentials its parameters carry (not Amazon's),
+// CheckExistingAmazonId finds the tenant of a seller. The other e-commerce areas find adapters here and
+// log their feeds and errors, which GetECommerceAdapterFeedHistory and GetECommerceErrors read.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -89,9 +89,9 @@ namespace Hosts
             });
             gateway.Message("ValidateECommerceAdapterCredentials", call =>
             {
-                if (!Credentials.TryGetValue(call.Text("Vendor") ?? string.Empty, out var needed))
+                if (Same(call.Text("Vendor"), "Amazon") || !Credentials.TryGetValue(call.Text("Vendor") ?? string.Empty, out var needed))
                 {
-                    return call.Error("Vendor", "No adapter is made for this vendor.");
+                    return call.Error("Vendor", "This message takes no credentials of this vendor.");
                 }
                 return new { Valid = !Missing(call, needed).Any(), MissingPermissions = Missing(call, needed) };
             });

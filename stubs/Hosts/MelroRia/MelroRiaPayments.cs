@@ -1,6 +1,7 @@
 // MelroRia stand-in: authentication keys, card, ACH and gift-card transactions with their state,
 // and contracts. A card is approved when its number passes the Luhn check and it has not expired;
-// an ACH account when its routing number passes the ABA check; a gift card up to its balance.
+// an ACH account when its routing number passes the ABA check; a gift card up to its balance, which a
+// void or refund of a gift-card sale gives back.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -161,10 +162,10 @@ namespace Hosts
                 var p = Find(call, call.Required(call.Long("transactionID"), "transactionID"));
                 var r = call.Body<CaptureTransactionRequest>();
                 var t = p.Transaction;
-                var amount = r.TotalAmount ?? t.TotalAmount.Value;
-                if (t.Status != Authorized || amount > t.TotalAmount)
+                var amount = r.TotalAmount ?? t.NetTotalAmount.Value;
+                if (t.Status != Authorized || amount > t.NetTotalAmount)
                 {
-                    throw new MelroRiaError(400, "NotCapturable", "Only an authorized transaction can be captured, up to the authorized amount.");
+                    throw new MelroRiaError(400, "NotCapturable", "Only an authorized transaction can be captured, up to what is left of it.");
                 }
                 t.TipAmount = t.NetTipAmount = r.TipAmount;
                 t.TotalAmount = t.NetTotalAmount = Math.Round(amount + (r.TipAmount ?? 0), 2);
@@ -181,7 +182,7 @@ namespace Hosts
                 {
                     throw new MelroRiaError(400, "NotAdjustable", "Only a captured transaction not yet funded takes a tip.");
                 }
-                t.TotalAmount = t.NetTotalAmount = Math.Round(t.TotalAmount.Value - (t.TipAmount ?? 0) + tip, 2);
+                t.TotalAmount = t.NetTotalAmount = Math.Round(t.NetTotalAmount.Value - (t.TipAmount ?? 0) + tip, 2);
                 t.TipAmount = t.NetTipAmount = tip;
                 t.Status = TipAdjusted;
                 t.UpdateDateUtc = DateTime.UtcNow;
@@ -292,12 +293,13 @@ namespace Hosts
             {
                 var gift = giftCards.TryGetValue(card.Number, out var g) && g.Active ? g : null;
                 var balance = gift?.Balance ?? 0;
-                refusal = gift == null ? "Gift card not active" : balance < requested && allowPartial != true ? "Insufficient balance" : null;
+                var given = state == Refund ? requested : Math.Min(balance, requested);
+                refusal = gift == null ? "Gift card not active" : given < requested && allowPartial != true ? "Insufficient balance" : null;
                 if (refusal == null)
                 {
-                    code = balance < requested ? ApprovedPartial : Approved;
-                    t.TotalAmount = Math.Min(balance, requested);
-                    gift.Balance = Math.Round(balance - t.TotalAmount.Value, 2);
+                    code = given < requested ? ApprovedPartial : Approved;
+                    t.TotalAmount = given;
+                    gift.Balance = Math.Round(state == Refund ? balance + given : balance - given, 2);
                     t.CardBalanceAmount = gift.Balance;
                 }
             }
@@ -379,11 +381,15 @@ namespace Hosts
             }
             if (p.DepositId == null)
             {
-                // Not yet funded: the reversal voids the amount; nothing left means reversed.
+                // Not yet funded: the reversal voids the amount, back onto a gift card; nothing left means reversed.
                 var left = Math.Round(t.NetTotalAmount.Value - (amount ?? t.NetTotalAmount.Value), 2);
                 if (left < 0)
                 {
                     throw new MelroRiaError(400, "AmountTooLarge", "The amount exceeds the transaction.");
+                }
+                if (p.Card.PaymentMethod == GiftCard)
+                {
+                    t.CardBalanceAmount = giftCards[p.Card.Number].Balance = Math.Round(giftCards[p.Card.Number].Balance + t.NetTotalAmount.Value - left, 2);
                 }
                 t.NetTotalAmount = left;
                 t.Status = left == 0 ? Reversed : t.Status;
