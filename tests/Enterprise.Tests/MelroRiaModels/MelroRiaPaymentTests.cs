@@ -30,6 +30,7 @@ namespace Enterprise.Tests.MelroRiaModels
         [Fact]
         public void Issues_authentication_keys_that_stand_in_for_the_password_and_a_single_sign_on_url()
         {
+            ElmerenClientFactory.GetClientWithHttpClient(StandIns.Hosts.MelroRiaAddress.ToString(), StandIns.Hosts.MelroRia.UserName, "wrong password");
             var client = Client;
             var tokenKey = client.CreateTokenAuthenticationKey(new TokenAuthenticationKeyRequest()).AuthenticationKey;
             var paymentKey = client.GetPaymentAuthenticationKey(new PaymentAuthenticationKeyRequest(5)).AuthenticationKey;

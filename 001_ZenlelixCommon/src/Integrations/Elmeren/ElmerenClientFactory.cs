@@ -7,7 +7,7 @@ namespace Zenlelix.Common.Integrations.Elmeren
     public static class ElmerenClientFactory
     {
         /// <summary>
-        /// Shared by both factory methods; each call to GetClientWithHttpClient overwrites it.
+        /// Cached by GetClient only; GetClientWithHttpClient builds a new client on each call.
         /// </summary>
         private static IMelroRiaClient client = null;
         /// <summary>
@@ -35,8 +35,7 @@ namespace Zenlelix.Common.Integrations.Elmeren
             // 330 seconds, well above the HttpClient default of 100, so long-running gateway calls
             // are not cut off.
             HttpClient.Timeout = TimeSpan.FromSeconds(330);
-            client = new MelroRiaClient(HttpClient, true);
-            return client;
+            return new MelroRiaClient(HttpClient, true);
         }
     }
 }
