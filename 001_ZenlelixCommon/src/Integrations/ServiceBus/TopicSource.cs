@@ -22,20 +22,27 @@ namespace Zenlelix.Common.Integrations.ServiceBus
         {
             // A new sender is created for every Send.
             var sender = Instance.CreateSender(topicName);
-            var serviceBusMessage = new API.ServiceBusMessage(JsonConvert.SerializeObject(message));
-            // Every message carries Source; an additionalMetadata entry keyed "Source", or any
-            // repeated key, makes Add throw.
-            serviceBusMessage.ApplicationProperties.Add("Source", "Brabenix9");
-            if (additionalMetadata != null && additionalMetadata.Any())
+            try
             {
-                foreach (var application in additionalMetadata)
+                var serviceBusMessage = new API.ServiceBusMessage(JsonConvert.SerializeObject(message));
+                // Every message carries Source; an additionalMetadata entry keyed "Source", or any
+                // repeated key, makes Add throw.
+                serviceBusMessage.ApplicationProperties.Add("Source", "Brabenix9");
+                if (additionalMetadata != null && additionalMetadata.Any())
                 {
-                    serviceBusMessage.ApplicationProperties.Add(application.Key, application.Value);
+                    foreach (var application in additionalMetadata)
+                    {
+                        serviceBusMessage.ApplicationProperties.Add(application.Key, application.Value);
+                    }
                 }
+                // Blocks until the send completes; any failure surfaces wrapped in an
+                // AggregateException.
+                sender.SendMessageAsync(serviceBusMessage).Wait();
             }
-            // Blocks until the send completes; any failure surfaces wrapped in an
-            // AggregateException.
-            sender.SendMessageAsync(serviceBusMessage).Wait();
+            finally
+            {
+                sender.CloseAsync().Wait();
+            }
         }
     }
 }
