@@ -55,13 +55,13 @@ namespace Zenlelix.Common.RICSX
                 {
                     cmd.CommandType = CommandType.StoredProcedure;
                     cmd.Parameters.AddWithValue("OrganizationId", OrganizationId);
-                    cmd.Parameters.AddWithValue("OrderId", OrderId);
-                    cmd.Parameters.AddWithValue("Vendor", Vendor);
-                    cmd.Parameters.AddWithValue("AdapterLabel", AdapterLabel);
+                    cmd.Parameters.AddWithValue("OrderId", (object)OrderId ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("Vendor", (object)Vendor ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("AdapterLabel", (object)AdapterLabel ?? DBNull.Value);
                     // A null OrderData is serialized as the text "null", not DBNull, so it reads
                     // back as a null OrderData through the JSON path.
                     cmd.Parameters.AddWithValue("SerializedOrder", JsonConvert.SerializeObject(OrderData));
-                    cmd.Parameters.AddWithValue("ModifiedBy", ModifiedBy);
+                    cmd.Parameters.AddWithValue("ModifiedBy", (object)ModifiedBy ?? DBNull.Value);
                     // Blank reasons are stored as DBNull so that empty and missing reasons look
                     // the same in the table.
                     cmd.Parameters.AddWithValue("InvalidReason", (!String.IsNullOrWhiteSpace(InvalidReason)) ? InvalidReason : (object)DBNull.Value);

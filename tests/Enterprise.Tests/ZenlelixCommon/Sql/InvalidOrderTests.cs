@@ -23,6 +23,8 @@ namespace Enterprise.Tests.ZenlelixCommon.Sql
             Assert.Equal(("B", "sB", null), (page.OrderId, page.OrderData.SaleId, page.InvalidReason));
             var first = BrabenixXECommerceInvalidOrder.LoadManyByOrganizationId(Cs, org, 0, 1).Single();
             Assert.Equal(("A", null, "no stock"), (first.OrderId, first.OrderData, first.InvalidReason));
+            new BrabenixXECommerceInvalidOrder { OrganizationId = org, OrderId = "C", InvalidReason = "no vendor" }.Upsert(Cs);
+            Assert.Null(BrabenixXECommerceInvalidOrder.LoadManyByOrganizationId(Cs, org, 2, 1).Single().Vendor);
 
             BrabenixXECommerceInvalidOrder.DeleteManyByOrderId(Cs, org, new[] { "A", "C" });
             Assert.Equal("B", BrabenixXECommerceInvalidOrder.LoadManyByOrganizationId(Cs, org, 0, 10).Single().OrderId);
