@@ -234,7 +234,7 @@ namespace Zenlelix.Common.RICSX
 
                 if (setResponse == null || !setResponse.Header.Success)
                 {
-                    error = $"Unable to set retail prices: {setResponse.GetErrorContentList()}";
+                    error = $"Unable to set retail prices: {setResponse?.GetErrorContentList()}";
                 }
 
                 if (sendAsync)
@@ -362,7 +362,7 @@ namespace Zenlelix.Common.RICSX
 
                         if (setResponse == null || !setResponse.Header.Success)
                         {
-                            error = $"Unable to set retail prices: {setResponse.GetErrorContentList()}";
+                            error = $"Unable to set retail prices: {setResponse?.GetErrorContentList()}";
                             // A failed page stops paging, and its rows are not added to pushed.
                             break;
                         }
