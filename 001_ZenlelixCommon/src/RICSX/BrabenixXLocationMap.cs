@@ -42,11 +42,11 @@ namespace Zenlelix.Common.RICSX {
                 {
                     cmd.CommandType = CommandType.StoredProcedure;
                     cmd.Parameters.AddWithValue("OrganizationId", OrganizationId);
-                    // AddWithValue with a null string sends no value rather than DBNull, so a null
-                    // LocationId or ModifiedBy leaves the parameter unset.
-                    cmd.Parameters.AddWithValue("LocationId", LocationId);
+                    // A null LocationId or ModifiedBy is passed as DBNull, as AddWithValue with a null
+                    // string would send no value.
+                    cmd.Parameters.AddWithValue("LocationId", (object)LocationId ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("MappedOrganizationId", MappedOrganizationId);
-                    cmd.Parameters.AddWithValue("ModifiedBy", ModifiedBy);
+                    cmd.Parameters.AddWithValue("ModifiedBy", (object)ModifiedBy ?? DBNull.Value);
                     cmd.ExecuteNonQuery();
                 }
             }    
@@ -99,9 +99,9 @@ namespace Zenlelix.Common.RICSX {
                     foreach (var l in locationMaps)
                     {
                         cmd.Parameters["OrganizationId"].Value = l.OrganizationId;
-                        cmd.Parameters["LocationId"].Value = l.LocationId;
+                        cmd.Parameters["LocationId"].Value = (object)l.LocationId ?? DBNull.Value;
                         cmd.Parameters["MappedOrganizationId"].Value = l.MappedOrganizationId;
-                        cmd.Parameters["ModifiedBy"].Value = l.ModifiedBy;
+                        cmd.Parameters["ModifiedBy"].Value = (object)l.ModifiedBy ?? DBNull.Value;
                         cmd.ExecuteNonQuery();
                     }
                 }
