@@ -61,9 +61,10 @@ namespace Zenlelix.Common.RICSX.Clients
         {
             get
             {
-                // The null-conditional only guards a null map. When the map is present, a TenantId
-                // that is not a key makes the indexer throw KeyNotFoundException.
-                return PermissionsPerTenant?[TenantId] ?? Enumerable.Empty<MessagePermissions>();
+                // A null map, or a TenantId that is not a key, yields the empty set.
+                IEnumerable<MessagePermissions> permissions = null;
+                PermissionsPerTenant?.TryGetValue(TenantId, out permissions);
+                return permissions ?? Enumerable.Empty<MessagePermissions>();
             }
             // The private setter exists only to throw; the value is always derived from
             // PermissionsPerTenant.
