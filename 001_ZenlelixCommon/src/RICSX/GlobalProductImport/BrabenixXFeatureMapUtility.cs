@@ -35,7 +35,7 @@ namespace Zenlelix.Common.RICSX.GlobalProductImport
 
                     cmd.Parameters.AddWithValue("OrganizationId", featureMap.OrganizationId);
                     cmd.Parameters.AddWithValue("FeatureCategoryId", featureMap.FeatureCategoryId);
-                    cmd.Parameters.AddWithValue("FeatureId", featureMap.FeatureId);
+                    cmd.Parameters.AddWithValue("FeatureId", (object)featureMap.FeatureId ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("SizeType", featureMap.SizeType);
                     // A null size is stored as an empty string, so reads of a map saved without a
                     // size return "" rather than null.
@@ -63,7 +63,7 @@ namespace Zenlelix.Common.RICSX.GlobalProductImport
 
                     cmd.Parameters.AddWithValue("OrganizationId", featureMap.OrganizationId);
                     cmd.Parameters.AddWithValue("FeatureCategoryId", featureMap.FeatureCategoryId);
-                    cmd.Parameters.AddWithValue("FeatureId", featureMap.FeatureId);
+                    cmd.Parameters.AddWithValue("FeatureId", (object)featureMap.FeatureId ?? DBNull.Value);
 
                     cmd.ExecuteNonQuery();
                 }
