@@ -59,10 +59,9 @@ namespace Zenlelix.Common.RICSX
                         // entry, so the same command is reused for the whole list.
                         foreach (var pkg in requestSet)
                         {
-                            // A null Guid here is left as a null parameter value rather than
-                            // DBNull.
-                            cmd.Parameters["TerminalId"].Value = pkg.TerminalId;
-                            cmd.Parameters["WebTerminalSubscriptionId"].Value = pkg.WebTerminalSubscriptionId;
+                            // A null Guid here is sent as DBNull.
+                            cmd.Parameters["TerminalId"].Value = (object)pkg.TerminalId ?? DBNull.Value;
+                            cmd.Parameters["WebTerminalSubscriptionId"].Value = (object)pkg.WebTerminalSubscriptionId ?? DBNull.Value;
                             // Whitespace-only text is stored as NULL as well as empty or null
                             // text.
                             cmd.Parameters["RequestHeaders"].Value = (string.IsNullOrWhiteSpace(pkg.RequestHeaders)) ? (object)DBNull.Value : pkg.RequestHeaders;
