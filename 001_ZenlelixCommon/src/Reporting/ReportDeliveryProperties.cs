@@ -87,7 +87,7 @@ namespace Zenlelix.Common.Reporting
                     Scheme = FtpDeliveryType.ToString().ToLower(),
                     Host = uri.Host,
                     Path = uri.AbsolutePath,
-                    Port = uri.Port
+                    Port = uri.IsDefaultPort ? -1 : uri.Port
                 };
 
                 return builder.Uri;

@@ -28,6 +28,8 @@ namespace Enterprise.Tests.ZenlelixCommon
             Assert.False(new FtpDelivery { Username = "ann", Password = " " }.IsSecure());
             Assert.Equal(new Uri("ftps://files.shop.example:2121/out"),
                 new FtpDelivery { FtpDeliveryType = FtpDeliveryType.Ftps, Address = "sftp://files.shop.example:2121/out" }.GetAddressUri());
+            Assert.Equal(new Uri("sftp://files.shop.example/out"),
+                new FtpDelivery { FtpDeliveryType = FtpDeliveryType.Sftp, Address = "ftp://files.shop.example/out" }.GetAddressUri());
         }
 
         [Fact]
