@@ -7,6 +7,7 @@ namespace PosBootstrapApp
     public class App : BootstrapperApplication
     {
         public static Dispatcher BootstrapperDispatcher { get; private set; }
+        private volatile int finalResult;
         protected override void Run()
         {
             try
@@ -24,6 +25,9 @@ namespace PosBootstrapApp
                 };
                 view.Show();
 
+                this.PlanComplete += (sender, e) => { finalResult = e.Status; };
+                this.ApplyComplete += (sender, e) => { finalResult = e.Status; };
+
                 // Run application
                 Engine.Detect();
 
@@ -32,7 +36,7 @@ namespace PosBootstrapApp
 
 
                 Log("All done! Exiting...");
-                this.Engine.Quit(0);
+                this.Engine.Quit(finalResult);
             }
             catch (Exception ex)
             {
