@@ -345,6 +345,8 @@ namespace PosBootstrapApp
             // fire for this plan.
             if (e.Status < 0)
             {
+                LogAndUpdateProgress("Planning failed");
+                ExitExecute();
                 return;
             }
 
@@ -360,6 +362,13 @@ namespace PosBootstrapApp
             {
                 if (Action == ApplicationAction.Install)
                 {
+                    if (e.Status < 0)
+                    {
+                        LogAndUpdateProgress("Install failed");
+                        ExitExecute();
+                        return;
+                    }
+
                     Bootstrapper.Log("Install completed");
                     // Hidden before the client starts so the installer window is not left in front
                     // of it.
@@ -378,8 +387,15 @@ namespace PosBootstrapApp
                 }
                 else if (Action == ApplicationAction.Uninstall)
                 {
-                    // Uninstall does not exit by itself; the close button (Button_Click) ends the
-                    // installer.
+                    // In full display mode uninstall does not exit by itself; the close button
+                    // (Button_Click) ends the installer.
+                    if (Bootstrapper.Command.Display != Display.Full)
+                    {
+                        Bootstrapper.Log("Uninstall finshed");
+                        ExitExecute();
+                        return;
+                    }
+
                     UninstallFinished = true;
                     Bootstrapper.Log("Uninstall finshed...waiting for user to click close");
                 }
