@@ -280,11 +280,11 @@ namespace Zenlelix.Common.RICSX {
         using (SqlCommand cmd = new SqlCommand("BrabenixXTaxMap_Upsert", connection)) {
           cmd.CommandType = CommandType.StoredProcedure;
           cmd.Parameters.AddWithValue("OrganizationId", this.OrganizationId);
-          // AddWithValue with a null string sends no value instead of DBNull, so a null TaxId or
-          // ModifiedBy makes the procedure call fail unless its parameter has a default.
-          cmd.Parameters.AddWithValue("TaxId", this.TaxId);
+          // A null TaxId or ModifiedBy is sent as DBNull, as AddWithValue with a null string
+          // would send no value.
+          cmd.Parameters.AddWithValue("TaxId", (object)this.TaxId ?? DBNull.Value);
           cmd.Parameters.AddWithValue("MappedTaxId", this.MappedTaxId);
-          cmd.Parameters.AddWithValue("ModifiedBy", this.ModifiedBy);
+          cmd.Parameters.AddWithValue("ModifiedBy", (object)this.ModifiedBy ?? DBNull.Value);
           cmd.ExecuteNonQuery();
         }
       }
@@ -331,10 +331,9 @@ namespace Zenlelix.Common.RICSX {
           // An empty sequence still opens the connection and commits an empty transaction.
           foreach (var taxMap in taxMaps) {
             cmd.Parameters["OrganizationId"].Value = taxMap.OrganizationId;
-            // A null string assigned to Value is not turned into DBNull here.
-            cmd.Parameters["TaxId"].Value = taxMap.TaxId;
+            cmd.Parameters["TaxId"].Value = (object)taxMap.TaxId ?? DBNull.Value;
             cmd.Parameters["MappedTaxId"].Value = taxMap.MappedTaxId;
-            cmd.Parameters["ModifiedBy"].Value = taxMap.ModifiedBy;
+            cmd.Parameters["ModifiedBy"].Value = (object)taxMap.ModifiedBy ?? DBNull.Value;
             cmd.ExecuteNonQuery();
           }
         }
@@ -430,10 +429,10 @@ namespace Zenlelix.Common.RICSX {
           cmd.Parameters.Add("ModifiedBy", SqlDbType.NVarChar, 64);
           foreach (var tenderMap in tenderMaps) {
             cmd.Parameters["OrganizationId"].Value = tenderMap.OrganizationId;
-            cmd.Parameters["TenderType"].Value = tenderMap.TenderType;
-            cmd.Parameters["IssuerType"].Value = tenderMap.IssuerType;
+            cmd.Parameters["TenderType"].Value = (object)tenderMap.TenderType ?? DBNull.Value;
+            cmd.Parameters["IssuerType"].Value = (object)tenderMap.IssuerType ?? DBNull.Value;
             cmd.Parameters["TenderId"].Value = tenderMap.TenderId;
-            cmd.Parameters["ModifiedBy"].Value = tenderMap.ModifiedBy;
+            cmd.Parameters["ModifiedBy"].Value = (object)tenderMap.ModifiedBy ?? DBNull.Value;
             cmd.ExecuteNonQuery();
           }
         }
@@ -457,10 +456,10 @@ namespace Zenlelix.Common.RICSX {
           cmd.Parameters.Add("TenderId", SqlDbType.UniqueIdentifier);
           cmd.Parameters.Add("ModifiedBy", SqlDbType.NVarChar, 64);
           cmd.Parameters["OrganizationId"].Value = tenderMap.OrganizationId;
-          cmd.Parameters["TenderType"].Value = tenderMap.TenderType;
-          cmd.Parameters["IssuerType"].Value = tenderMap.IssuerType;
+          cmd.Parameters["TenderType"].Value = (object)tenderMap.TenderType ?? DBNull.Value;
+          cmd.Parameters["IssuerType"].Value = (object)tenderMap.IssuerType ?? DBNull.Value;
           cmd.Parameters["TenderId"].Value = tenderMap.TenderId;
-          cmd.Parameters["ModifiedBy"].Value = tenderMap.ModifiedBy;
+          cmd.Parameters["ModifiedBy"].Value = (object)tenderMap.ModifiedBy ?? DBNull.Value;
           cmd.ExecuteNonQuery();
         }
         trxn.Commit();
@@ -528,9 +527,9 @@ namespace Zenlelix.Common.RICSX {
         using (SqlCommand cmd = new SqlCommand("BrabenixXTerminalMap_Upsert", connection)) {
           cmd.CommandType = CommandType.StoredProcedure;
           cmd.Parameters.AddWithValue("OrganizationId", this.OrganizationId);
-          cmd.Parameters.AddWithValue("TerminalId", this.TerminalId);
+          cmd.Parameters.AddWithValue("TerminalId", (object)this.TerminalId ?? DBNull.Value);
           cmd.Parameters.AddWithValue("MappedTerminalId", this.MappedTerminalId);
-          cmd.Parameters.AddWithValue("ModifiedBy", this.ModifiedBy);
+          cmd.Parameters.AddWithValue("ModifiedBy", (object)this.ModifiedBy ?? DBNull.Value);
           cmd.ExecuteNonQuery();
         }
       }
@@ -572,9 +571,9 @@ namespace Zenlelix.Common.RICSX {
           cmd.Parameters.Add("ModifiedBy", SqlDbType.NVarChar, 64);
           foreach (var terminalMap in terminalMaps) {
             cmd.Parameters["OrganizationId"].Value = terminalMap.OrganizationId;
-            cmd.Parameters["TerminalId"].Value = terminalMap.TerminalId;
+            cmd.Parameters["TerminalId"].Value = (object)terminalMap.TerminalId ?? DBNull.Value;
             cmd.Parameters["MappedTerminalId"].Value = terminalMap.MappedTerminalId;
-            cmd.Parameters["ModifiedBy"].Value = terminalMap.ModifiedBy;
+            cmd.Parameters["ModifiedBy"].Value = (object)terminalMap.ModifiedBy ?? DBNull.Value;
             cmd.ExecuteNonQuery();
           }
         }

@@ -45,10 +45,10 @@ namespace Zenlelix.Common.RICSX
                 {
                     cmd.CommandType = CommandType.StoredProcedure;
                     cmd.Parameters.AddWithValue("OrganizationId", OrganizationId);
-                    cmd.Parameters.AddWithValue("OrderId", OrderId);
-                    cmd.Parameters.AddWithValue("Vendor", Vendor);
-                    cmd.Parameters.AddWithValue("AdapterLabel", AdapterLabel);
-                    cmd.Parameters.AddWithValue("ModifiedBy", ModifiedBy);
+                    cmd.Parameters.AddWithValue("OrderId", (object)OrderId ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("Vendor", (object)Vendor ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("AdapterLabel", (object)AdapterLabel ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("ModifiedBy", (object)ModifiedBy ?? DBNull.Value);
                     // Blank reasons are stored as DBNull, matching BrabenixXECommerceInvalidOrder.
                     cmd.Parameters.AddWithValue("InvalidReason", (!String.IsNullOrWhiteSpace(InvalidReason)) ? InvalidReason : (object)DBNull.Value);
                     cmd.ExecuteNonQuery();

@@ -51,13 +51,12 @@ namespace Zenlelix.Common.RICSX {
                 {
                     cmd.CommandType = CommandType.StoredProcedure;
                     cmd.Parameters.AddWithValue("OrganizationId", OrganizationId);
-                    // AddWithValue with a null string sends no value rather than DBNull, so the
-                    // procedure sees the parameter as missing and a null UserId or BrabenixXIdentityId
-                    // fails unless the procedure gives it a default.
-                    cmd.Parameters.AddWithValue("UserId", UserId);
+                    // A null UserId, BrabenixXIdentityId or ModifiedBy is sent as DBNull, as
+                    // AddWithValue with a null string would send no value.
+                    cmd.Parameters.AddWithValue("UserId", (object)UserId ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("MappedUserId", MappedUserId);
-                    cmd.Parameters.AddWithValue("BrabenixXIdentityId", BrabenixXIdentityId);
-                    cmd.Parameters.AddWithValue("ModifiedBy", ModifiedBy);
+                    cmd.Parameters.AddWithValue("BrabenixXIdentityId", (object)BrabenixXIdentityId ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("ModifiedBy", (object)ModifiedBy ?? DBNull.Value);
                     cmd.ExecuteNonQuery();
                 }
             }    
@@ -113,10 +112,10 @@ namespace Zenlelix.Common.RICSX {
                     foreach (var u in UserMaps)
                     {
                         cmd.Parameters["OrganizationId"].Value = u.OrganizationId;
-                        cmd.Parameters["UserId"].Value = u.UserId;
+                        cmd.Parameters["UserId"].Value = (object)u.UserId ?? DBNull.Value;
                         cmd.Parameters["MappedUserId"].Value = u.MappedUserId;
-                        cmd.Parameters["BrabenixXIdentityId"].Value = u.BrabenixXIdentityId;
-                        cmd.Parameters["ModifiedBy"].Value = u.ModifiedBy;
+                        cmd.Parameters["BrabenixXIdentityId"].Value = (object)u.BrabenixXIdentityId ?? DBNull.Value;
+                        cmd.Parameters["ModifiedBy"].Value = (object)u.ModifiedBy ?? DBNull.Value;
                         cmd.ExecuteNonQuery();
                     }
                 }

@@ -36,11 +36,11 @@ namespace Zenlelix.Common.RICSX.GlobalProductImport
                     cmd.Parameters.AddWithValue("OrganizationId", featureMap.OrganizationId);
                     cmd.Parameters.AddWithValue("FeatureCategoryId", featureMap.FeatureCategoryId);
                     cmd.Parameters.AddWithValue("FeatureId", (object)featureMap.FeatureId ?? DBNull.Value);
-                    cmd.Parameters.AddWithValue("SizeType", featureMap.SizeType);
+                    cmd.Parameters.AddWithValue("SizeType", (object)featureMap.SizeType ?? DBNull.Value);
                     // A null size is stored as an empty string, so reads of a map saved without a
                     // size return "" rather than null.
                     cmd.Parameters.AddWithValue("Size", featureMap.Size ?? "");
-                    cmd.Parameters.AddWithValue("ModifiedBy", featureMap.ModifiedBy);
+                    cmd.Parameters.AddWithValue("ModifiedBy", (object)featureMap.ModifiedBy ?? DBNull.Value);
 
                     cmd.ExecuteNonQuery();
                 }

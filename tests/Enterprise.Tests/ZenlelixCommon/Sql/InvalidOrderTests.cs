@@ -36,6 +36,7 @@ namespace Enterprise.Tests.ZenlelixCommon.Sql
             var org = Guid.NewGuid();
             new BrabenixXECommerceInvalidOrderEmail { OrganizationId = org, OrderId = "A", Vendor = "Shopify", AdapterLabel = "Main", ModifiedBy = "a" }.Upsert(Cs);
             new BrabenixXECommerceInvalidOrderEmail { OrganizationId = org, OrderId = "B", Vendor = "Shopify", AdapterLabel = "Main", InvalidReason = "bad sku" }.Upsert(Cs);
+            new BrabenixXECommerceInvalidOrderEmail { OrganizationId = org, OrderId = "B", InvalidReason = "bad sku" }.Upsert(Cs);
 
             var mine = BrabenixXECommerceInvalidOrderEmail.LoadMany(Cs, 0, int.MaxValue).Where(e => e.OrganizationId == org).ToList();
             Assert.Equal(new[] { ("A", null), ("B", "bad sku") }, mine.Select(e => (e.OrderId, e.InvalidReason)));
