@@ -403,8 +403,8 @@ namespace Zenlelix.Common.RICSX {
           cmd.Parameters.AddWithValue("organizationId", organizationId);
           using (SqlDataReader reader = cmd.ExecuteReader()) {
             while (reader.Read()) {
-              var taxMap = new BrabenixXTenderMap(reader);
-              yield return taxMap;
+              var tenderMap = new BrabenixXTenderMap(reader);
+              yield return tenderMap;
             }
           }
         }
