@@ -86,7 +86,7 @@ namespace Zenlelix.Common.RICSX.GlobalProductImport
         /// </summary>
         public List<BrabenixXGlobalImport> CheckImportQueued(Guid organizationId, List<string> productKeys)
         {
-            List<BrabenixXGlobalImport> impt = new List<BrabenixXGlobalImport>();
+            List<BrabenixXGlobalImport> queuedImports = new List<BrabenixXGlobalImport>();
             using (SqlConnection connection = new SqlConnection(ConnectionString))
             {
                 connection.Open();
@@ -108,10 +108,10 @@ namespace Zenlelix.Common.RICSX.GlobalProductImport
                         while (reader.Read())
                         {
                             BrabenixXGlobalImport queueItem = new BrabenixXGlobalImport(reader);
-                            impt.Add(queueItem);
+                            queuedImports.Add(queueItem);
                         }
                     }
-                    return impt;
+                    return queuedImports;
                 }
             }
         }
