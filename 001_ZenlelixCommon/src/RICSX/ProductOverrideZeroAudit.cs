@@ -130,7 +130,7 @@ namespace Zenlelix.Common.RICSX
 				connection.Open();
 
 				// An empty result gives an empty list, never null.
-				var dataSet = new List<ProductOverrideZeroAudit>();
+				var audits = new List<ProductOverrideZeroAudit>();
 
 				using (var cmd = new System.Data.SqlClient.SqlCommand("ProductOverride_GetOrganizationsUnder", connection))
 				{
@@ -142,12 +142,12 @@ namespace Zenlelix.Common.RICSX
 						{
 							// Each row is mapped while the reader is open, so the whole set is
 							// held in memory before the connection is disposed.
-							dataSet.Add(new ProductOverrideZeroAudit(reader));
+							audits.Add(new ProductOverrideZeroAudit(reader));
 						}
 					}
 				}
 
-				return dataSet;
+				return audits;
 			}
 		}
 

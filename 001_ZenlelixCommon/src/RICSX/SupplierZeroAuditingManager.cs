@@ -73,18 +73,18 @@ namespace Zenlelix.Common.RICSX {
       using (var connection = new SqlConnection(connectionString)) {
         connection.Open();
 
-        var dataSet = new List<SupplierOverrideZeroAudit>();
+        var audits = new List<SupplierOverrideZeroAudit>();
 
         using (SqlCommand cmd = new SqlCommand("SupplierOverride_GetOrganizationsUnder", connection)) {
           cmd.CommandType = System.Data.CommandType.StoredProcedure;
           using (var reader = await cmd.ExecuteReaderAsync()) {
             while (await reader.ReadAsync()) {
-              dataSet.Add(new SupplierOverrideZeroAudit(reader));
+              audits.Add(new SupplierOverrideZeroAudit(reader));
             }
           }
         }
 
-        return dataSet;
+        return audits;
       }
     }
     /// <summary>
