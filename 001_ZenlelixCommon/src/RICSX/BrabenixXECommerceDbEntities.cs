@@ -66,8 +66,7 @@ namespace Zenlelix.Common.RICSX {
           cmd.Parameters.AddWithValue("syncDate", syncDate.HasValue ? syncDate.Value : (object)DBNull.Value);
           using (var reader = await cmd.ExecuteReaderAsync()) {
             while (await reader.ReadAsync()) {
-              var o = new BrabenixXPriceInformation(reader);
-              resultList.Add(o);
+              resultList.Add(new BrabenixXPriceInformation(reader));
             }
           }
         }
@@ -158,8 +157,7 @@ namespace Zenlelix.Common.RICSX {
           cmd.CommandType = CommandType.StoredProcedure;
           using (SqlDataReader reader = await cmd.ExecuteReaderAsync()) {
             while (await reader.ReadAsync()) {
-              var o = new BrabenixXECommerceOrganization(reader);
-              resultOrgs.Add(o);
+              resultOrgs.Add(new BrabenixXECommerceOrganization(reader));
             }
           }
         }

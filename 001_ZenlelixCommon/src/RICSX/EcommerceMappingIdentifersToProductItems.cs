@@ -43,8 +43,7 @@ namespace Zenlelix.Common.RICSX
                     {
                         while (await reader.ReadAsync())
                         {
-                            var ext = new EcommerceMappingIdentifersToProductItems(reader);
-                            listOfProducts.Add(ext);
+                            listOfProducts.Add(new EcommerceMappingIdentifersToProductItems(reader));
                         }
                     }
                 }

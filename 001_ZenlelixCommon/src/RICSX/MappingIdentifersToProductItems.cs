@@ -52,8 +52,7 @@ namespace Zenlelix.Common.RICSX
                     {
                         while (await reader.ReadAsync())
                         {
-                            var ext = new MappingIdentifersToProductItems(reader);
-                            listOfProducts.Add(ext);
+                            listOfProducts.Add(new MappingIdentifersToProductItems(reader));
                         }
                     }
                 }
@@ -79,8 +78,7 @@ namespace Zenlelix.Common.RICSX
                     {
                         while (reader.Read())
                         {
-                            var ext = new MappingIdentifersToProductItems(reader);
-                            listOfProducts.Add(ext);
+                            listOfProducts.Add(new MappingIdentifersToProductItems(reader));
                         }
                     }
                 }

@@ -89,9 +89,7 @@ namespace Zenlelix.Common.RICSX.Clients
         /// </summary>
         public AmazonAccount GetAmazonAccount(string accountId)
         {
-            var requestBase = "amazon/accounts/" + accountId;
-
-            return BrabenixXClient.GetBrabenixAPI<AmazonAccount>(requestBase,"1");
+            return BrabenixXClient.GetBrabenixAPI<AmazonAccount>("amazon/accounts/" + accountId,"1");
         }
     }
 }

@@ -21,9 +21,7 @@ namespace Zenlelix.Common.RICSX.Clients
     /// </summary>
     public Location SetLocation(Location location)
     {
-      Location locationResult = this.BrabenixXClient.PutBrabenixAPI<Location>("locations", location, "1", BrabenixXApplications.Other);
-
-      return locationResult;
+      return this.BrabenixXClient.PutBrabenixAPI<Location>("locations", location, "1", BrabenixXApplications.Other);
     }
 
     public GetLocationResult GetLocations(IEnumerable<string> locationIds)
