@@ -68,8 +68,7 @@ namespace Zenlelix.Common.Cron
         public static DateTime GetNextOccurence(string cronExpression, DateTime dateTime)
         {
             var crontabSchedule = CrontabSchedule.Parse(cronExpression);
-            var result = crontabSchedule.GetNextOccurrence(dateTime);
-            return result;
+            return crontabSchedule.GetNextOccurrence(dateTime);
         }
     }
 
@@ -121,8 +120,7 @@ namespace Zenlelix.Common.Cron
             // expression is returned.
             monthlyScheduleInUtc.ThrowIfInvalid();
 
-            var result = monthlyScheduleInUtc.ToCronExpression();
-            return result;
+            return monthlyScheduleInUtc.ToCronExpression();
         }
     }
 
@@ -163,8 +161,7 @@ namespace Zenlelix.Common.Cron
                 DaysOfWeek = DaysOfWeek.ToArray(),
             };
             weeklySchedule.ThrowIfInvalid();
-            var result = weeklySchedule.ToCronExpression();
-            return result;
+            return weeklySchedule.ToCronExpression();
         }
     }
 
@@ -210,8 +207,7 @@ namespace Zenlelix.Common.Cron
                 MonthsOfYear = new[] { (MonthOfYear)MonthOfYear },
             };
             yearlyScheduleInUtc.ThrowIfInvalid();
-            var result = yearlyScheduleInUtc.ToCronExpression();
-            return result;
+            return yearlyScheduleInUtc.ToCronExpression();
         }
     }
 }
