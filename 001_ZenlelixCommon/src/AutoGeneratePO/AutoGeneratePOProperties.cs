@@ -28,8 +28,7 @@ namespace Zenlelix.Common.AutoGeneratePO
         /// </summary>
         public string GetSerializedString()
         {
-            string results = JsonConvert.SerializeObject(this);
-            return results;
+            return JsonConvert.SerializeObject(this);
         }
 
         public string? OrganizationIdFilter { get; set; }

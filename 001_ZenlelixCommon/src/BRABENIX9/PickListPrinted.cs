@@ -58,8 +58,7 @@ namespace Zenlelix.Common.BRABENIX9
                     {
                         while (reader.Read())
                         {
-                            var PickStatus = new PickListPrinted(reader);
-                            yield return PickStatus;
+                            yield return new PickListPrinted(reader);
                         }
                     }
                 }

@@ -88,9 +88,7 @@ namespace Zenlelix.Common.RICSAPI.ECommerceUpdateOrderStatus
                         {
                             // Each row is mapped by column name, so column order in the procedure
                             // output does not matter.
-                            var rawUpdateOrderStatus = new EcommerceOrderStatusResults(reader);
-                            
-                            resultList.Add(rawUpdateOrderStatus);
+                            resultList.Add(new EcommerceOrderStatusResults(reader));
                         }
                     }
                 }
