@@ -18,9 +18,9 @@ namespace Zenlelix.Common.Integrations.ThirdPartyLoyalty
         /// </summary>
         public static readonly IEnumerable<byte> TypesCalculatedByDiscountedPrice = new HashSet<byte>
         {
-            4,
-            13,
-            3
+            (byte)Enumerations.TransactionSaleType.LayawaySale,
+            (byte)Enumerations.TransactionSaleType.LayawayCancel,
+            (byte)Enumerations.TransactionSaleType.SpecialOrderPickup
         };
         public static decimal GetLoyaltyValue(LoyaltyLineItem lineItem)
         {
