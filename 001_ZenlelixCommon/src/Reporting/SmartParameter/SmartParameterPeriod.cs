@@ -37,49 +37,49 @@ namespace Zenlelix.Common.Reporting.SmartParameter
         /// </summary>
         public void UpdateParameters(IDictionary<string, string> reportParameters, string smartParameterKey)
         {
-            SmartPeriodCalculator sketchyCalculator = JsonConvert.DeserializeObject<SmartPeriodCalculator>(reportParameters[smartParameterKey]);
+            SmartPeriodCalculator calculator = JsonConvert.DeserializeObject<SmartPeriodCalculator>(reportParameters[smartParameterKey]);
 
-            if(sketchyCalculator.Calculator == null)
+            if(calculator.Calculator == null)
             {
                 return;
             }
 
             // The previous range is taken from the current parameter values when they parse.
             // Otherwise the calculator keeps whatever was deserialized.
-            if (!string.IsNullOrWhiteSpace(sketchyCalculator.PreviousFromDateKey)
-                && reportParameters.ContainsKey(sketchyCalculator.PreviousFromDateKey)
+            if (!string.IsNullOrWhiteSpace(calculator.PreviousFromDateKey)
+                && reportParameters.ContainsKey(calculator.PreviousFromDateKey)
                 && DateTime.TryParse(
-                    reportParameters[sketchyCalculator.PreviousFromDateKey],
+                    reportParameters[calculator.PreviousFromDateKey],
                     out DateTime fromDate))
             {
-                sketchyCalculator.Calculator.PreviousFromDate = fromDate;
+                calculator.Calculator.PreviousFromDate = fromDate;
             }
-            if (!string.IsNullOrWhiteSpace(sketchyCalculator.PreviousToDateKey)
-                && reportParameters.ContainsKey(sketchyCalculator.PreviousToDateKey)
+            if (!string.IsNullOrWhiteSpace(calculator.PreviousToDateKey)
+                && reportParameters.ContainsKey(calculator.PreviousToDateKey)
                 && DateTime.TryParse(
-                    reportParameters[sketchyCalculator.PreviousToDateKey],
+                    reportParameters[calculator.PreviousToDateKey],
                     out DateTime toDate))
             {
-                sketchyCalculator.Calculator.PreviousToDate = toDate;
+                calculator.Calculator.PreviousToDate = toDate;
             }
             // Context is always overwritten from this instance, so stored values never decide
             // "now" or the season starts.
-            sketchyCalculator.Calculator.CurrentSeasonStartDate = CurrentSeasonStartDate;
-            sketchyCalculator.Calculator.PreviousSeasonStartDate = PreviousSeasonStartDate;
-            sketchyCalculator.Calculator.OrgTimeNow = OrgTimeNow;
-            sketchyCalculator.Calculator.LastDayOfTheWeek = LastDayOfTheWeek;
+            calculator.Calculator.CurrentSeasonStartDate = CurrentSeasonStartDate;
+            calculator.Calculator.PreviousSeasonStartDate = PreviousSeasonStartDate;
+            calculator.Calculator.OrgTimeNow = OrgTimeNow;
+            calculator.Calculator.LastDayOfTheWeek = LastDayOfTheWeek;
 
-            Period periodCalc = sketchyCalculator.Calculator.CalculateDates();
+            Period period = calculator.Calculator.CalculateDates();
 
             // Only keys that already exist are updated. A null computed date writes a null value.
-            if (sketchyCalculator.FromDateKey != null && reportParameters.ContainsKey(sketchyCalculator.FromDateKey))
+            if (calculator.FromDateKey != null && reportParameters.ContainsKey(calculator.FromDateKey))
             {
-                reportParameters[sketchyCalculator.FromDateKey] = periodCalc.FromDate?.ToShortDateString();
+                reportParameters[calculator.FromDateKey] = period.FromDate?.ToShortDateString();
             }
 
-            if (sketchyCalculator.ToDateKey != null && reportParameters.ContainsKey(sketchyCalculator.ToDateKey))
+            if (calculator.ToDateKey != null && reportParameters.ContainsKey(calculator.ToDateKey))
             {
-                reportParameters[sketchyCalculator.ToDateKey] = periodCalc.ToDate?.ToShortDateString();
+                reportParameters[calculator.ToDateKey] = period.ToDate?.ToShortDateString();
             }
         }
 
