@@ -297,8 +297,7 @@ namespace Zenlelix.Common.Reporting
                     // first of that month minus one day so we end up with last date of the month
                     DateTime TempnNMDate = new DateTime(fddnm.Year, fddnm.Month, 1).AddDays(-1);
                     // last date of the month of nNMDate
-                    DateTime TempnnMonthDate = new DateTime(nNMDate.Year, nNMDate.Month, TempnNMDate.Day);
-                    p.ToDate = TempnnMonthDate;
+                    p.ToDate = new DateTime(nNMDate.Year, nNMDate.Month, TempnNMDate.Day);
 
                     break;
                 case NEXT_NUM_WEEKS:
@@ -474,8 +473,7 @@ namespace Zenlelix.Common.Reporting
                     break;
 
                 case LAST_DAY_OF_PREVIOUS_MONTH:
-                    DateTime TempDate1 = new DateTime(OrgTimeNow.Year, OrgTimeNow.Month, 1);
-                    p.ToDate = TempDate1.AddDays(-1);
+                    p.ToDate = new DateTime(OrgTimeNow.Year, OrgTimeNow.Month, 1).AddDays(-1);
                     p.FromDate = p.ToDate;
                     break;
                 case LAST_DAY_OF_PREVIOUS_SEASON:
