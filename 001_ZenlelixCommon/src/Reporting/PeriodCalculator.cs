@@ -284,20 +284,20 @@ namespace Zenlelix.Common.Reporting
                     break;
 
                 #region NextNum...
-                // With today 24 Jan 2011 and Months 2, nNMDate is 24 Feb and fddnm is 24 Mar. The
+                // With today 24 Jan 2011 and Months 2, endMonthDate is 24 Feb and monthAfterEnd is 24 Mar. The
                 // day before 1 Mar is 28 Feb, so ToDate is 28 Feb 2011. Months 1 ends on the last
                 // day of the current month.
                 case NEXT_NUM_MONTHS:
                     // today
                     p.FromDate = OrgTimeNow;
                     // same day, Months - 1 months ahead
-                    DateTime nNMDate = p.FromDate.Value.AddMonths(this.Months - 1);
+                    DateTime endMonthDate = p.FromDate.Value.AddMonths(this.Months - 1);
                     // one month later
-                    DateTime fddnm = nNMDate.AddMonths(1);
+                    DateTime monthAfterEnd = endMonthDate.AddMonths(1);
                     // first of that month minus one day so we end up with last date of the month
-                    DateTime TempnNMDate = new DateTime(fddnm.Year, fddnm.Month, 1).AddDays(-1);
-                    // last date of the month of nNMDate
-                    p.ToDate = new DateTime(nNMDate.Year, nNMDate.Month, TempnNMDate.Day);
+                    DateTime endMonthLastDay = new DateTime(monthAfterEnd.Year, monthAfterEnd.Month, 1).AddDays(-1);
+                    // last date of the month of endMonthDate
+                    p.ToDate = new DateTime(endMonthDate.Year, endMonthDate.Month, endMonthLastDay.Day);
 
                     break;
                 case NEXT_NUM_WEEKS:
@@ -307,9 +307,9 @@ namespace Zenlelix.Common.Reporting
                     // This adds 6 minus the weekday index to land on Saturday, whatever
                     // LastDayOfTheWeek says. Tuesday (2) moves forward 4 days. Weeks 1 ends this
                     // Saturday, and each further week adds 7 days.
-                    DateTime NNFromDate = OrgTimeNow.AddDays(6 - (int)p.FromDate.Value.DayOfWeek);
+                    DateTime thisSaturday = OrgTimeNow.AddDays(6 - (int)p.FromDate.Value.DayOfWeek);
 
-                    p.ToDate = NNFromDate.AddDays(7 * (this.Weeks - 1));
+                    p.ToDate = thisSaturday.AddDays(7 * (this.Weeks - 1));
                     break;
                 case NEXT_NUM_DAYS:
                     p.FromDate = OrgTimeNow;
@@ -377,8 +377,8 @@ namespace Zenlelix.Common.Reporting
                     break;
 
                 case PREVIOUS_MONTH:
-                    DateTime TempDate = OrgTimeNow.Date.AddMonths(-1);
-                    p.FromDate = new DateTime(TempDate.Year, TempDate.Month, 1);
+                    DateTime monthAgo = OrgTimeNow.Date.AddMonths(-1);
+                    p.FromDate = new DateTime(monthAgo.Year, monthAgo.Month, 1);
                     // ToDate is the day before the first of the current month, so the range always
                     // covers the whole previous month. For example, any day in March gives 1 Feb
                     // to 28 or 29 Feb.
