@@ -216,7 +216,7 @@ namespace Zenlelix.Common.Reporting
             // default branch and returns an empty Period.
             Period p = new Period();
             // +1 to lastdayofweek because LastDayaOFtheWeek can be (0-6) which returns the next Number of day of the WeekEnds
-            int weeklastday = (LastDayOfTheWeek == 6 ? 0 : LastDayOfTheWeek + 1);
+            int firstDayOfWeek = (LastDayOfTheWeek == 6 ? 0 : LastDayOfTheWeek + 1);
 
             // This default uses the date part only. Cases that start from OrgTimeNow itself keep
             // its time of day on FromDate.
@@ -324,7 +324,7 @@ namespace Zenlelix.Common.Reporting
                     p.ToDate = OrgTimeNow.Date.AddDays(-1);
 
                     // to handle Week turn over for different time zones
-                    p.FromDate = (int)p.ToDate.Value.DayOfWeek < weeklastday ? p.ToDate.Value.AddDays(-(((int)p.ToDate.Value.DayOfWeek - weeklastday) + 7)) : p.ToDate.Value.AddDays(-((int)p.ToDate.Value.DayOfWeek - weeklastday));
+                    p.FromDate = (int)p.ToDate.Value.DayOfWeek < firstDayOfWeek ? p.ToDate.Value.AddDays(-(((int)p.ToDate.Value.DayOfWeek - firstDayOfWeek) + 7)) : p.ToDate.Value.AddDays(-((int)p.ToDate.Value.DayOfWeek - firstDayOfWeek));
                     // Each week beyond the first steps FromDate back another 7 days. Weeks 1 keeps
                     // the current week to date.
                     p.FromDate = p.FromDate.Value.AddDays(-(7 * (this.Weeks - 1)));
@@ -342,7 +342,7 @@ namespace Zenlelix.Common.Reporting
                     p.ToDate = OrgTimeNow.Date.AddDays(-1);
                     // This uses the same week-start arithmetic as PreviousNWeeks with a single
                     // week.
-                    p.FromDate = (int)p.ToDate.Value.DayOfWeek < weeklastday ? p.ToDate.Value.AddDays(-(((int)p.ToDate.Value.DayOfWeek - weeklastday) + 7)) : p.ToDate.Value.AddDays(-((int)p.ToDate.Value.DayOfWeek - weeklastday));
+                    p.FromDate = (int)p.ToDate.Value.DayOfWeek < firstDayOfWeek ? p.ToDate.Value.AddDays(-(((int)p.ToDate.Value.DayOfWeek - firstDayOfWeek) + 7)) : p.ToDate.Value.AddDays(-((int)p.ToDate.Value.DayOfWeek - firstDayOfWeek));
 
                     break;
 
@@ -360,8 +360,8 @@ namespace Zenlelix.Common.Reporting
 
                 case PREVIOUS_WEEK:
                     // This starts from yesterday and finds the first day of its week.
-                    p.FromDate = (int)p.ToDate.Value.DayOfWeek < weeklastday ?
-                    p.ToDate.Value.AddDays(-(((int)p.ToDate.Value.DayOfWeek - weeklastday) + 7)) : p.ToDate.Value.AddDays(-((int)p.ToDate.Value.DayOfWeek - weeklastday));
+                    p.FromDate = (int)p.ToDate.Value.DayOfWeek < firstDayOfWeek ?
+                    p.ToDate.Value.AddDays(-(((int)p.ToDate.Value.DayOfWeek - firstDayOfWeek) + 7)) : p.ToDate.Value.AddDays(-((int)p.ToDate.Value.DayOfWeek - firstDayOfWeek));
 
                     // If the Monday of last week is a future date then use the Monday of the week before. This can happen if
                     // the user doesn't choose a Period Days in Arrears that aligns with the User Defined Week that the 
