@@ -91,36 +91,36 @@ namespace MelroRia.Models
                 // Upper bound 99,999,999.99, i.e. 9.999999999E+07, shared by every amount field
                 // here. A value equal to the bound passes because the check is strictly greater
                 // than.
-                if (SubtotalAmount > (double?)9.999999999E+07)
+                if (SubtotalAmount > 9.999999999E+07)
                 {
                     throw new ValidationException(ValidationRules.InclusiveMaximum, "SubtotalAmount", 9.999999999E+07);
                 }
                 // Subtotal must be at least 0.01 when supplied, unlike TaxAmount, which may be
                 // zero.
-                if (SubtotalAmount < (double?)0.01)
+                if (SubtotalAmount < 0.01)
                 {
                     throw new ValidationException(ValidationRules.InclusiveMinimum, "SubtotalAmount", 0.01);
                 }
             }
             if (TaxAmount != null)
             {
-                if (TaxAmount > (double?)9.999999999E+07)
+                if (TaxAmount > 9.999999999E+07)
                 {
                     throw new ValidationException(ValidationRules.InclusiveMaximum, "TaxAmount", 9.999999999E+07);
                 }
                 // Zero tax is allowed; only negative values are rejected.
-                if (TaxAmount < (double?)0.0)
+                if (TaxAmount < 0.0)
                 {
                     throw new ValidationException(ValidationRules.InclusiveMinimum, "TaxAmount", 0);
                 }
             }
             // TotalAmount is a non-nullable double, so it is always checked; a request built with
             // the parameterless constructor has 0 and fails the minimum below.
-            if (TotalAmount > (double?)9.999999999E+07)
+            if (TotalAmount > 9.999999999E+07)
             {
                 throw new ValidationException(ValidationRules.InclusiveMaximum, "TotalAmount", 9.999999999E+07);
             }
-            if (TotalAmount < (double?)0.01)
+            if (TotalAmount < 0.01)
             {
                 throw new ValidationException(ValidationRules.InclusiveMinimum, "TotalAmount", 0.01);
             }

@@ -91,35 +91,35 @@ namespace MelroRia.Models
             if (SubtotalAmount != null)
             {
                 // Bound is 99,999,999.99; an amount exactly at this value passes.
-                if (SubtotalAmount > (double?)9.999999999E+07)
+                if (SubtotalAmount > 9.999999999E+07)
                 {
                     throw new ValidationException(ValidationRules.InclusiveMaximum, "SubtotalAmount", 9.999999999E+07);
                 }
                 // A supplied subtotal of 0 fails; omit it, leaving it null, to skip the check.
-                if (SubtotalAmount < (double?)0.01)
+                if (SubtotalAmount < 0.01)
                 {
                     throw new ValidationException(ValidationRules.InclusiveMinimum, "SubtotalAmount", 0.01);
                 }
             }
             if (TaxAmount != null)
             {
-                if (TaxAmount > (double?)9.999999999E+07)
+                if (TaxAmount > 9.999999999E+07)
                 {
                     throw new ValidationException(ValidationRules.InclusiveMaximum, "TaxAmount", 9.999999999E+07);
                 }
                 // Tax may be 0; only negative tax is rejected.
-                if (TaxAmount < (double?)0.0)
+                if (TaxAmount < 0.0)
                 {
                     throw new ValidationException(ValidationRules.InclusiveMinimum, "TaxAmount", 0);
                 }
             }
             // TotalAmount cannot be null, so it is always checked; its default of 0 fails the 0.01
             // minimum.
-            if (TotalAmount > (double?)9.999999999E+07)
+            if (TotalAmount > 9.999999999E+07)
             {
                 throw new ValidationException(ValidationRules.InclusiveMaximum, "TotalAmount", 9.999999999E+07);
             }
-            if (TotalAmount < (double?)0.01)
+            if (TotalAmount < 0.01)
             {
                 throw new ValidationException(ValidationRules.InclusiveMinimum, "TotalAmount", 0.01);
             }

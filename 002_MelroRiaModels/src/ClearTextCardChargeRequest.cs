@@ -101,12 +101,12 @@ namespace MelroRia.Models
             }
             if (TipAmount != null)
             {
-                if (TipAmount > (double?)9.999999999E+07)
+                if (TipAmount > 9.999999999E+07)
                 {
                     throw new ValidationException(ValidationRules.InclusiveMaximum, "TipAmount", 9.999999999E+07);
                 }
                 // A tip of 0 is allowed, the same as tax; negative tips are rejected.
-                if (TipAmount < (double?)0.0)
+                if (TipAmount < 0.0)
                 {
                     throw new ValidationException(ValidationRules.InclusiveMinimum, "TipAmount", 0);
                 }
@@ -119,34 +119,34 @@ namespace MelroRia.Models
             if (SubtotalAmount != null)
             {
                 // Bound is 99,999,999.99, inclusive.
-                if (SubtotalAmount > (double?)9.999999999E+07)
+                if (SubtotalAmount > 9.999999999E+07)
                 {
                     throw new ValidationException(ValidationRules.InclusiveMaximum, "SubtotalAmount", 9.999999999E+07);
                 }
                 // Subtotal must be at least 0.01 when set.
-                if (SubtotalAmount < (double?)0.01)
+                if (SubtotalAmount < 0.01)
                 {
                     throw new ValidationException(ValidationRules.InclusiveMinimum, "SubtotalAmount", 0.01);
                 }
             }
             if (TaxAmount != null)
             {
-                if (TaxAmount > (double?)9.999999999E+07)
+                if (TaxAmount > 9.999999999E+07)
                 {
                     throw new ValidationException(ValidationRules.InclusiveMaximum, "TaxAmount", 9.999999999E+07);
                 }
-                if (TaxAmount < (double?)0.0)
+                if (TaxAmount < 0.0)
                 {
                     throw new ValidationException(ValidationRules.InclusiveMinimum, "TaxAmount", 0);
                 }
             }
             // Always checked because TotalAmount is non-nullable; 0 from the parameterless
             // constructor fails the minimum.
-            if (TotalAmount > (double?)9.999999999E+07)
+            if (TotalAmount > 9.999999999E+07)
             {
                 throw new ValidationException(ValidationRules.InclusiveMaximum, "TotalAmount", 9.999999999E+07);
             }
-            if (TotalAmount < (double?)0.01)
+            if (TotalAmount < 0.01)
             {
                 throw new ValidationException(ValidationRules.InclusiveMinimum, "TotalAmount", 0.01);
             }

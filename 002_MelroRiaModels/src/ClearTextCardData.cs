@@ -87,11 +87,11 @@ namespace MelroRia.Models
             if (ExpirationMonth != null)
             {
                 // Month must be in the range 1 to 12 inclusive.
-                if (ExpirationMonth > (int?)12)
+                if (ExpirationMonth > 12)
                 {
                     throw new ValidationException(ValidationRules.InclusiveMaximum, "ExpirationMonth", 12);
                 }
-                if (ExpirationMonth < (int?)1)
+                if (ExpirationMonth < 1)
                 {
                     throw new ValidationException(ValidationRules.InclusiveMinimum, "ExpirationMonth", 1);
                 }
@@ -100,11 +100,11 @@ namespace MelroRia.Models
             {
                 // Year must be a four-digit year from 2010 to 2099; a two-digit value such as 27
                 // fails the minimum.
-                if (ExpirationYear > (int?)2099)
+                if (ExpirationYear > 2099)
                 {
                     throw new ValidationException(ValidationRules.InclusiveMaximum, "ExpirationYear", 2099);
                 }
-                if (ExpirationYear < (int?)2010)
+                if (ExpirationYear < 2010)
                 {
                     throw new ValidationException(ValidationRules.InclusiveMinimum, "ExpirationYear", 2010);
                 }
