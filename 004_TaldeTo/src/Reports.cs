@@ -822,59 +822,59 @@ namespace TaldeTo
                     List<BatchTransaction> reply = new List<BatchTransaction>();
                     try
                     {
-                        // up is searched case-insensitively for closing tags, while lo keeps the
+                        // upper is searched case-insensitively for closing tags, while text keeps the
                         // original text for value extraction. Both are cut by the same length on
                         // every pass so their indices stay aligned.
-                        string up = (OpenBatchReport ?? "").ToUpper();
-                        string lo = (OpenBatchReport ?? "");
+                        string upper = (OpenBatchReport ?? "").ToUpper();
+                        string text = (OpenBatchReport ?? "");
                         // Each pass consumes one record up to and including its closing tag. Text
                         // after the last closing tag is ignored, and an empty or null report
                         // yields an empty list.
-                        while (up.Contains("</BATCHTRANSACTION>"))
+                        while (upper.Contains("</BATCHTRANSACTION>"))
                         {
                             // The cut length is the tag position plus the tag length. For example,
                             // a closing tag at index 100 gives a record of 100 + 19 = 119
                             // characters, because "</BATCHTRANSACTION>" is 19 characters long.
-                            string nr = lo.Substring(0, up.IndexOf("</BATCHTRANSACTION>") + ("</BATCHTRANSACTION>").Length);
-                            up = up.Remove(0, nr.Length);
-                            lo = lo.Remove(0, nr.Length);
+                            string record = text.Substring(0, upper.IndexOf("</BATCHTRANSACTION>") + ("</BATCHTRANSACTION>").Length);
+                            upper = upper.Remove(0, record.Length);
+                            text = text.Remove(0, record.Length);
                             BatchTransaction data = new BatchTransaction();
                             // Non-numeric or missing ids become 0 here instead of throwing, so one
                             // bad record does not end the loop.
-                            data.gateid = Utility.safe_str_to_int(Utility.XMLExtract(nr, "gateid"), 0);
-                            data.transactiondate = Utility.XMLExtract(nr, "transactiondate");
-                            data.transtype = Utility.XMLExtract(nr, "transtype");
-                            data.processor = Utility.XMLExtract(nr, "processor");
-                            data.siteid = Utility.safe_str_to_int(Utility.XMLExtract(nr, "siteid"), 0);
-                            data.batchno = Utility.XMLExtract(nr, "batchno");
-                            data.approved = Utility.XMLExtract(nr, "approved");
-                            data.cardtype = Utility.XMLExtract(nr, "cardtype");
-                            data.cardid = Utility.XMLExtract(nr, "cardid");
-                            data.cardnumber = Utility.XMLExtract(nr, "cardnumber");
-                            data.amount = Utility.XMLExtract(nr, "amount");
-                            data.authcode = Utility.XMLExtract(nr, "authcode");
-                            data.cvv2reply = Utility.XMLExtract(nr, "cvv2reply");
-                            data.avsreply = Utility.XMLExtract(nr, "avsreply");
-                            data.trackindicator = Utility.XMLExtract(nr, "trackindicator");
-                            data.voided = Utility.XMLExtract(nr, "voided");
-                            data.requestingip = Utility.XMLExtract(nr, "requestingip");
-                            data.firstname = Utility.XMLExtract(nr, "firstname");
-                            data.lastname = Utility.XMLExtract(nr, "lastname");
-                            data.address = Utility.XMLExtract(nr, "address");
-                            data.city = Utility.XMLExtract(nr, "city");
-                            data.state = Utility.XMLExtract(nr, "state");
-                            data.zip = Utility.XMLExtract(nr, "zip");
-                            data.country = Utility.XMLExtract(nr, "country");
-                            data.phone = Utility.XMLExtract(nr, "phone");
-                            data.email = Utility.XMLExtract(nr, "email");                            
-                            data.clerkname = Utility.XMLExtract(nr, "clerkname");
-                            data.po = Utility.XMLExtract(nr, "po");
-                            data.salestax = Utility.XMLExtract(nr, "salestax");
-                            data.salestaxtype = Utility.XMLExtract(nr, "salestaxtype");
-                            data.tip = Utility.XMLExtract(nr, "tip");
-                            data.clienttransref = Utility.XMLExtract(nr, "clienttransref");
-                            data.giftbalance = Utility.XMLExtract(nr, "giftbalance");
-                            data.cashback = Utility.XMLExtract(nr, "cashback");
+                            data.gateid = Utility.safe_str_to_int(Utility.XMLExtract(record, "gateid"), 0);
+                            data.transactiondate = Utility.XMLExtract(record, "transactiondate");
+                            data.transtype = Utility.XMLExtract(record, "transtype");
+                            data.processor = Utility.XMLExtract(record, "processor");
+                            data.siteid = Utility.safe_str_to_int(Utility.XMLExtract(record, "siteid"), 0);
+                            data.batchno = Utility.XMLExtract(record, "batchno");
+                            data.approved = Utility.XMLExtract(record, "approved");
+                            data.cardtype = Utility.XMLExtract(record, "cardtype");
+                            data.cardid = Utility.XMLExtract(record, "cardid");
+                            data.cardnumber = Utility.XMLExtract(record, "cardnumber");
+                            data.amount = Utility.XMLExtract(record, "amount");
+                            data.authcode = Utility.XMLExtract(record, "authcode");
+                            data.cvv2reply = Utility.XMLExtract(record, "cvv2reply");
+                            data.avsreply = Utility.XMLExtract(record, "avsreply");
+                            data.trackindicator = Utility.XMLExtract(record, "trackindicator");
+                            data.voided = Utility.XMLExtract(record, "voided");
+                            data.requestingip = Utility.XMLExtract(record, "requestingip");
+                            data.firstname = Utility.XMLExtract(record, "firstname");
+                            data.lastname = Utility.XMLExtract(record, "lastname");
+                            data.address = Utility.XMLExtract(record, "address");
+                            data.city = Utility.XMLExtract(record, "city");
+                            data.state = Utility.XMLExtract(record, "state");
+                            data.zip = Utility.XMLExtract(record, "zip");
+                            data.country = Utility.XMLExtract(record, "country");
+                            data.phone = Utility.XMLExtract(record, "phone");
+                            data.email = Utility.XMLExtract(record, "email");                            
+                            data.clerkname = Utility.XMLExtract(record, "clerkname");
+                            data.po = Utility.XMLExtract(record, "po");
+                            data.salestax = Utility.XMLExtract(record, "salestax");
+                            data.salestaxtype = Utility.XMLExtract(record, "salestaxtype");
+                            data.tip = Utility.XMLExtract(record, "tip");
+                            data.clienttransref = Utility.XMLExtract(record, "clienttransref");
+                            data.giftbalance = Utility.XMLExtract(record, "giftbalance");
+                            data.cashback = Utility.XMLExtract(record, "cashback");
                             reply.Add(data);
                         }
                     }
@@ -926,58 +926,58 @@ namespace TaldeTo
                     List<Transaction> reply = new List<Transaction>();
                     try
                     {
-                        string up = (Transactions ?? "").ToUpper();
-                        string lo = (Transactions ?? "");
-                        while (up.Contains("</TRANSACTION>"))
+                        string upper = (Transactions ?? "").ToUpper();
+                        string text = (Transactions ?? "");
+                        while (upper.Contains("</TRANSACTION>"))
                         {
-                            string nr = lo.Substring(0, up.IndexOf("</TRANSACTION>") + ("</TRANSACTION>").Length);
-                            up = up.Remove(0, nr.Length);
-                            lo = lo.Remove(0, nr.Length);
+                            string record = text.Substring(0, upper.IndexOf("</TRANSACTION>") + ("</TRANSACTION>").Length);
+                            upper = upper.Remove(0, record.Length);
+                            text = text.Remove(0, record.Length);
                             Transaction data = new Transaction();
                             // XMLExtractI is used for the numeric ids here rather than
                             // safe_str_to_int.
-                            data.gateid = Utility.XMLExtractI(nr, "gateid");
-                            data.transactiondate = Utility.XMLExtract(nr, "transactiondate");
-                            data.transtype = Utility.XMLExtract(nr, "transtype");
-                            data.processor = Utility.XMLExtract(nr, "processor");
-                            data.siteid = Utility.XMLExtractI(nr, "siteid");
-                            data.approved = Utility.XMLExtract(nr, "approved");
-                            data.cardtype = Utility.XMLExtract(nr, "cardtype");
-                            data.cardpresent = Utility.XMLExtract(nr, "cardpresent");
-                            data.proc_code = Utility.XMLExtract(nr, "proc_code");
-                            data.cardid = Utility.XMLExtract(nr, "cardid");
-                            data.cardnumber = Utility.XMLExtract(nr, "cardnumber");
-                            data.amount = Utility.XMLExtract(nr, "amount");
-                            data.authcode = Utility.XMLExtract(nr, "authcode");
-                            data.cvv2reply = Utility.XMLExtract(nr, "cvv2reply");
-                            data.avsreply = Utility.XMLExtract(nr, "avsreply");
-                            data.checkid = Utility.XMLExtract(nr, "checkid");
-                            data.checkno = Utility.XMLExtract(nr, "checkno");
-                            data.routeno = Utility.XMLExtract(nr, "routeno");
-                            data.accountnumber = Utility.XMLExtract(nr, "accountnumber");
-                            data.trackindicator = Utility.XMLExtract(nr, "trackindicator");
-                            data.voided = Utility.XMLExtract(nr, "voided");
-                            data.requestingip = Utility.XMLExtract(nr, "requestingip");
-                            data.remoteip = Utility.XMLExtract(nr, "remoteip");
-                            data.firstname = Utility.XMLExtract(nr, "firstname");
-                            data.lastname = Utility.XMLExtract(nr, "lastname");
-                            data.address = Utility.XMLExtract(nr, "address");
-                            data.city = Utility.XMLExtract(nr, "city");
-                            data.state = Utility.XMLExtract(nr, "state");
-                            data.zip = Utility.XMLExtract(nr, "zip");
-                            data.country = Utility.XMLExtract(nr, "country");
-                            data.phone = Utility.XMLExtract(nr, "phone");
-                            data.email = Utility.XMLExtract(nr, "email");                            
-                            data.proc_response = Utility.XMLExtract(nr, "proc_response");
-                            data.clerkname = Utility.XMLExtract(nr, "clerkname");
-                            data.po = Utility.XMLExtract(nr, "po");
-                            data.salestax = Utility.XMLExtract(nr, "salestax");
-                            data.salestaxtype = Utility.XMLExtract(nr, "salestaxtype");
-                            data.tip = Utility.XMLExtract(nr, "tip");
-                            data.clienttransref = Utility.XMLExtract(nr, "clienttransref");
-                            data.giftbalance = Utility.XMLExtract(nr, "giftbalance");
-                            data.cashback = Utility.XMLExtract(nr, "cashback");
-                            data.surcharge = Utility.XMLExtract(nr, "surcharge");
+                            data.gateid = Utility.XMLExtractI(record, "gateid");
+                            data.transactiondate = Utility.XMLExtract(record, "transactiondate");
+                            data.transtype = Utility.XMLExtract(record, "transtype");
+                            data.processor = Utility.XMLExtract(record, "processor");
+                            data.siteid = Utility.XMLExtractI(record, "siteid");
+                            data.approved = Utility.XMLExtract(record, "approved");
+                            data.cardtype = Utility.XMLExtract(record, "cardtype");
+                            data.cardpresent = Utility.XMLExtract(record, "cardpresent");
+                            data.proc_code = Utility.XMLExtract(record, "proc_code");
+                            data.cardid = Utility.XMLExtract(record, "cardid");
+                            data.cardnumber = Utility.XMLExtract(record, "cardnumber");
+                            data.amount = Utility.XMLExtract(record, "amount");
+                            data.authcode = Utility.XMLExtract(record, "authcode");
+                            data.cvv2reply = Utility.XMLExtract(record, "cvv2reply");
+                            data.avsreply = Utility.XMLExtract(record, "avsreply");
+                            data.checkid = Utility.XMLExtract(record, "checkid");
+                            data.checkno = Utility.XMLExtract(record, "checkno");
+                            data.routeno = Utility.XMLExtract(record, "routeno");
+                            data.accountnumber = Utility.XMLExtract(record, "accountnumber");
+                            data.trackindicator = Utility.XMLExtract(record, "trackindicator");
+                            data.voided = Utility.XMLExtract(record, "voided");
+                            data.requestingip = Utility.XMLExtract(record, "requestingip");
+                            data.remoteip = Utility.XMLExtract(record, "remoteip");
+                            data.firstname = Utility.XMLExtract(record, "firstname");
+                            data.lastname = Utility.XMLExtract(record, "lastname");
+                            data.address = Utility.XMLExtract(record, "address");
+                            data.city = Utility.XMLExtract(record, "city");
+                            data.state = Utility.XMLExtract(record, "state");
+                            data.zip = Utility.XMLExtract(record, "zip");
+                            data.country = Utility.XMLExtract(record, "country");
+                            data.phone = Utility.XMLExtract(record, "phone");
+                            data.email = Utility.XMLExtract(record, "email");                            
+                            data.proc_response = Utility.XMLExtract(record, "proc_response");
+                            data.clerkname = Utility.XMLExtract(record, "clerkname");
+                            data.po = Utility.XMLExtract(record, "po");
+                            data.salestax = Utility.XMLExtract(record, "salestax");
+                            data.salestaxtype = Utility.XMLExtract(record, "salestaxtype");
+                            data.tip = Utility.XMLExtract(record, "tip");
+                            data.clienttransref = Utility.XMLExtract(record, "clienttransref");
+                            data.giftbalance = Utility.XMLExtract(record, "giftbalance");
+                            data.cashback = Utility.XMLExtract(record, "cashback");
+                            data.surcharge = Utility.XMLExtract(record, "surcharge");
                             reply.Add(data);
                         }
                     }
@@ -1210,25 +1210,25 @@ namespace TaldeTo
                     List<BatchRecord> reply = new List<BatchRecord>();
                     try
                     {
-                        string up = (Batches ?? "").ToUpper();
-                        string lo = (Batches ?? "");
-                        while (up.Contains("</BATCHRECORD>"))
+                        string upper = (Batches ?? "").ToUpper();
+                        string text = (Batches ?? "");
+                        while (upper.Contains("</BATCHRECORD>"))
                         {
-                            string nr = lo.Substring(0, up.IndexOf("</BATCHRECORD>") + ("</BATCHRECORD>").Length);
-                            up = up.Remove(0, nr.Length);
-                            lo = lo.Remove(0, nr.Length);
+                            string record = text.Substring(0, upper.IndexOf("</BATCHRECORD>") + ("</BATCHRECORD>").Length);
+                            upper = upper.Remove(0, record.Length);
+                            text = text.Remove(0, record.Length);
                             BatchRecord data = new BatchRecord();
                             // These tag names are passed in mixed case, unlike the lowercase names
                             // used in the transaction reports.
-                            data.batchdate = Utility.XMLExtract(nr, "BatchDate");
-                            data.merchantid = Utility.XMLExtract(nr, "MerchantID");
-                            data.batchnumber = Utility.XMLExtract(nr, "BatchNumber");
-                            data.recordcount = Utility.XMLExtract(nr, "RecordCount");
-                            data.amount = Utility.XMLExtract(nr, "Amount");
-                            data.responsecode = Utility.XMLExtract(nr, "ResponseCode");
-                            data.responsetext = Utility.XMLExtract(nr, "ResponseText");
-                            data.errorcodes = Utility.XMLExtract(nr, "ErrorCodes");
-                            data.errordata = Utility.XMLExtract(nr, "ErrorData");
+                            data.batchdate = Utility.XMLExtract(record, "BatchDate");
+                            data.merchantid = Utility.XMLExtract(record, "MerchantID");
+                            data.batchnumber = Utility.XMLExtract(record, "BatchNumber");
+                            data.recordcount = Utility.XMLExtract(record, "RecordCount");
+                            data.amount = Utility.XMLExtract(record, "Amount");
+                            data.responsecode = Utility.XMLExtract(record, "ResponseCode");
+                            data.responsetext = Utility.XMLExtract(record, "ResponseText");
+                            data.errorcodes = Utility.XMLExtract(record, "ErrorCodes");
+                            data.errordata = Utility.XMLExtract(record, "ErrorData");
                             reply.Add(data);
                         }
                     }
@@ -1277,50 +1277,50 @@ namespace TaldeTo
                     List<BatchTransaction> reply = new List<BatchTransaction>();
                     try
                     {
-                        string up = (Batches ?? "").ToUpper();
-                        string lo = (Batches ?? "");
-                        while (up.Contains("</BATCHTRANSACTION>"))
+                        string upper = (Batches ?? "").ToUpper();
+                        string text = (Batches ?? "");
+                        while (upper.Contains("</BATCHTRANSACTION>"))
                         {
-                            string nr = lo.Substring(0, up.IndexOf("</BATCHTRANSACTION>") + ("</BATCHTRANSACTION>").Length);
-                            up = up.Remove(0, nr.Length);
-                            lo = lo.Remove(0, nr.Length);
+                            string record = text.Substring(0, upper.IndexOf("</BATCHTRANSACTION>") + ("</BATCHTRANSACTION>").Length);
+                            upper = upper.Remove(0, record.Length);
+                            text = text.Remove(0, record.Length);
                             BatchTransaction data = new BatchTransaction();
                             // Uses Convert.ToInt32 for the ids. A conversion exception lands in
                             // the empty catch below and ends the list at the record before.
-                            data.gateid = Convert.ToInt32(Utility.XMLExtract(nr, "gateid"));
-                            data.transactiondate = Utility.XMLExtract(nr, "transactiondate");
-                            data.transtype = Utility.XMLExtract(nr, "transtype");
-                            data.processor = Utility.XMLExtract(nr, "processor");
-                            data.siteid = Convert.ToInt32(Utility.XMLExtract(nr, "siteid"));
-                            data.batchno = Utility.XMLExtract(nr, "batchno");
-                            data.approved = Utility.XMLExtract(nr, "approved");
-                            data.cardtype = Utility.XMLExtract(nr, "cardtype");
-                            data.cardid = Utility.XMLExtract(nr, "cardid");
-                            data.cardnumber = Utility.XMLExtract(nr, "cardnumber");
-                            data.amount = Utility.XMLExtract(nr, "amount");
-                            data.authcode = Utility.XMLExtract(nr, "authcode");
-                            data.cvv2reply = Utility.XMLExtract(nr, "cvv2reply");
-                            data.avsreply = Utility.XMLExtract(nr, "avsreply");
-                            data.trackindicator = Utility.XMLExtract(nr, "trackindicator");
-                            data.voided = Utility.XMLExtract(nr, "voided");
-                            data.requestingip = Utility.XMLExtract(nr, "requestingip");
-                            data.firstname = Utility.XMLExtract(nr, "firstname");
-                            data.lastname = Utility.XMLExtract(nr, "lastname");
-                            data.address = Utility.XMLExtract(nr, "address");
-                            data.city = Utility.XMLExtract(nr, "city");
-                            data.state = Utility.XMLExtract(nr, "state");
-                            data.zip = Utility.XMLExtract(nr, "zip");
-                            data.country = Utility.XMLExtract(nr, "country");
-                            data.phone = Utility.XMLExtract(nr, "phone");
-                            data.email = Utility.XMLExtract(nr, "email");                            
-                            data.clerkname = Utility.XMLExtract(nr, "clerkname");
-                            data.po = Utility.XMLExtract(nr, "po");
-                            data.salestax = Utility.XMLExtract(nr, "salestax");
-                            data.salestaxtype = Utility.XMLExtract(nr, "salestaxtype");
-                            data.tip = Utility.XMLExtract(nr, "tip");
-                            data.clienttransref = Utility.XMLExtract(nr, "clienttransref");
-                            data.giftbalance = Utility.XMLExtract(nr, "giftbalance");
-                            data.cashback = Utility.XMLExtract(nr, "cashback");
+                            data.gateid = Convert.ToInt32(Utility.XMLExtract(record, "gateid"));
+                            data.transactiondate = Utility.XMLExtract(record, "transactiondate");
+                            data.transtype = Utility.XMLExtract(record, "transtype");
+                            data.processor = Utility.XMLExtract(record, "processor");
+                            data.siteid = Convert.ToInt32(Utility.XMLExtract(record, "siteid"));
+                            data.batchno = Utility.XMLExtract(record, "batchno");
+                            data.approved = Utility.XMLExtract(record, "approved");
+                            data.cardtype = Utility.XMLExtract(record, "cardtype");
+                            data.cardid = Utility.XMLExtract(record, "cardid");
+                            data.cardnumber = Utility.XMLExtract(record, "cardnumber");
+                            data.amount = Utility.XMLExtract(record, "amount");
+                            data.authcode = Utility.XMLExtract(record, "authcode");
+                            data.cvv2reply = Utility.XMLExtract(record, "cvv2reply");
+                            data.avsreply = Utility.XMLExtract(record, "avsreply");
+                            data.trackindicator = Utility.XMLExtract(record, "trackindicator");
+                            data.voided = Utility.XMLExtract(record, "voided");
+                            data.requestingip = Utility.XMLExtract(record, "requestingip");
+                            data.firstname = Utility.XMLExtract(record, "firstname");
+                            data.lastname = Utility.XMLExtract(record, "lastname");
+                            data.address = Utility.XMLExtract(record, "address");
+                            data.city = Utility.XMLExtract(record, "city");
+                            data.state = Utility.XMLExtract(record, "state");
+                            data.zip = Utility.XMLExtract(record, "zip");
+                            data.country = Utility.XMLExtract(record, "country");
+                            data.phone = Utility.XMLExtract(record, "phone");
+                            data.email = Utility.XMLExtract(record, "email");                            
+                            data.clerkname = Utility.XMLExtract(record, "clerkname");
+                            data.po = Utility.XMLExtract(record, "po");
+                            data.salestax = Utility.XMLExtract(record, "salestax");
+                            data.salestaxtype = Utility.XMLExtract(record, "salestaxtype");
+                            data.tip = Utility.XMLExtract(record, "tip");
+                            data.clienttransref = Utility.XMLExtract(record, "clienttransref");
+                            data.giftbalance = Utility.XMLExtract(record, "giftbalance");
+                            data.cashback = Utility.XMLExtract(record, "cashback");
                             reply.Add(data);
                         }
                     }
@@ -1370,49 +1370,49 @@ namespace TaldeTo
                     List<BatchTransaction> reply = new List<BatchTransaction>();
                     try
                     {
-                        string up = (OpenBatchReport ?? "").ToUpper();
-                        string lo = (OpenBatchReport ?? "");
-                        while (up.Contains("</BATCHTRANSACTION>"))
+                        string upper = (OpenBatchReport ?? "").ToUpper();
+                        string text = (OpenBatchReport ?? "");
+                        while (upper.Contains("</BATCHTRANSACTION>"))
                         {
-                            string nr = lo.Substring(0, up.IndexOf("</BATCHTRANSACTION>") + ("</BATCHTRANSACTION>").Length);
-                            up = up.Remove(0, nr.Length);
-                            lo = lo.Remove(0, nr.Length);
+                            string record = text.Substring(0, upper.IndexOf("</BATCHTRANSACTION>") + ("</BATCHTRANSACTION>").Length);
+                            upper = upper.Remove(0, record.Length);
+                            text = text.Remove(0, record.Length);
                             BatchTransaction data = new BatchTransaction();
                             // Uses Convert.ToInt32 for the ids. A conversion exception ends
                             // parsing through the empty catch.
-                            data.gateid = Convert.ToInt32(Utility.XMLExtract(nr, "gateid"));
-                            data.transactiondate = Utility.XMLExtract(nr, "transactiondate");
-                            data.transtype = Utility.XMLExtract(nr, "transtype");
-                            data.processor = Utility.XMLExtract(nr, "processor");
-                            data.siteid = Convert.ToInt32(Utility.XMLExtract(nr, "siteid"));
-                            data.batchno = Utility.XMLExtract(nr, "batchno");
-                            data.approved = Utility.XMLExtract(nr, "approved");
-                            data.cardtype = Utility.XMLExtract(nr, "cardtype");
-                            data.cardid = Utility.XMLExtract(nr, "cardid");
-                            data.cardnumber = Utility.XMLExtract(nr, "cardnumber");
-                            data.amount = Utility.XMLExtract(nr, "amount");
-                            data.authcode = Utility.XMLExtract(nr, "authcode");
-                            data.cvv2reply = Utility.XMLExtract(nr, "cvv2reply");
-                            data.avsreply = Utility.XMLExtract(nr, "avsreply");
-                            data.trackindicator = Utility.XMLExtract(nr, "trackindicator");
-                            data.voided = Utility.XMLExtract(nr, "voided");
-                            data.requestingip = Utility.XMLExtract(nr, "requestingip");
-                            data.firstname = Utility.XMLExtract(nr, "firstname");
-                            data.lastname = Utility.XMLExtract(nr, "lastname");
-                            data.address = Utility.XMLExtract(nr, "address");
-                            data.city = Utility.XMLExtract(nr, "city");
-                            data.state = Utility.XMLExtract(nr, "state");
-                            data.zip = Utility.XMLExtract(nr, "zip");
-                            data.country = Utility.XMLExtract(nr, "country");
-                            data.phone = Utility.XMLExtract(nr, "phone");
-                            data.email = Utility.XMLExtract(nr, "email");                            
+                            data.gateid = Convert.ToInt32(Utility.XMLExtract(record, "gateid"));
+                            data.transactiondate = Utility.XMLExtract(record, "transactiondate");
+                            data.transtype = Utility.XMLExtract(record, "transtype");
+                            data.processor = Utility.XMLExtract(record, "processor");
+                            data.siteid = Convert.ToInt32(Utility.XMLExtract(record, "siteid"));
+                            data.batchno = Utility.XMLExtract(record, "batchno");
+                            data.approved = Utility.XMLExtract(record, "approved");
+                            data.cardtype = Utility.XMLExtract(record, "cardtype");
+                            data.cardid = Utility.XMLExtract(record, "cardid");
+                            data.cardnumber = Utility.XMLExtract(record, "cardnumber");
+                            data.amount = Utility.XMLExtract(record, "amount");
+                            data.authcode = Utility.XMLExtract(record, "authcode");
+                            data.cvv2reply = Utility.XMLExtract(record, "cvv2reply");
+                            data.avsreply = Utility.XMLExtract(record, "avsreply");
+                            data.trackindicator = Utility.XMLExtract(record, "trackindicator");
+                            data.voided = Utility.XMLExtract(record, "voided");
+                            data.requestingip = Utility.XMLExtract(record, "requestingip");
+                            data.firstname = Utility.XMLExtract(record, "firstname");
+                            data.lastname = Utility.XMLExtract(record, "lastname");
+                            data.address = Utility.XMLExtract(record, "address");
+                            data.city = Utility.XMLExtract(record, "city");
+                            data.state = Utility.XMLExtract(record, "state");
+                            data.zip = Utility.XMLExtract(record, "zip");
+                            data.country = Utility.XMLExtract(record, "country");
+                            data.phone = Utility.XMLExtract(record, "phone");
+                            data.email = Utility.XMLExtract(record, "email");                            
                             // In this report the clerk name is read from a tag named "Clerk".
-                            data.clerkname = Utility.XMLExtract(nr, "Clerk");
-                            data.po = Utility.XMLExtract(nr, "po");
-                            data.salestax = Utility.XMLExtract(nr, "salestax");
-                            data.salestaxtype = Utility.XMLExtract(nr, "salestaxtype");
-                            data.tip = Utility.XMLExtract(nr, "tip");
-                            data.clienttransref = Utility.XMLExtract(nr, "clienttransref");
+                            data.clerkname = Utility.XMLExtract(record, "Clerk");
+                            data.po = Utility.XMLExtract(record, "po");
+                            data.salestax = Utility.XMLExtract(record, "salestax");
+                            data.salestaxtype = Utility.XMLExtract(record, "salestaxtype");
+                            data.tip = Utility.XMLExtract(record, "tip");
+                            data.clienttransref = Utility.XMLExtract(record, "clienttransref");
                             // giftbalance and cashback are not read from this report and stay
                             // empty.
                             reply.Add(data);
