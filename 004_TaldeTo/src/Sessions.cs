@@ -751,14 +751,14 @@ namespace TaldeTo {
             }
 
             // Process Reply
-            String datablock = result.recvdata;
+            String body = result.recvdata;
             // From here on, response is overwritten by the body's own response tag. Passing the
             // transport check therefore does not mean this field reads SUCCESS.
-            reply.response = Utility.XMLExtract(datablock, "response");
-            reply.responsecode = Utility.XMLExtract(datablock, "responsecode");
-            reply.description = Utility.XMLExtract(datablock, "description");
-            reply.responseurl = Utility.XMLExtract(datablock, "responseurl");
-            reply.datablock = Utility.XMLExtract(datablock, "datablock");
+            reply.response = Utility.XMLExtract(body, "response");
+            reply.responsecode = Utility.XMLExtract(body, "responsecode");
+            reply.description = Utility.XMLExtract(body, "description");
+            reply.responseurl = Utility.XMLExtract(body, "responseurl");
+            reply.datablock = Utility.XMLExtract(body, "datablock");
 
             // Return Reply
             return reply;
@@ -794,12 +794,12 @@ namespace TaldeTo {
             }
 
             // Process Reply
-            String datablock = result.recvdata;
-            reply.response = Utility.XMLExtract(datablock, "response");
-            reply.responsecode = Utility.XMLExtract(datablock, "responsecode");
-            reply.description = Utility.XMLExtract(datablock, "description");
-            reply.responseurl = Utility.XMLExtract(datablock, "responseurl");
-            reply.datablock = Utility.XMLExtract(datablock, "datablock");
+            String body = result.recvdata;
+            reply.response = Utility.XMLExtract(body, "response");
+            reply.responsecode = Utility.XMLExtract(body, "responsecode");
+            reply.description = Utility.XMLExtract(body, "description");
+            reply.responseurl = Utility.XMLExtract(body, "responseurl");
+            reply.datablock = Utility.XMLExtract(body, "datablock");
 
             // Return Reply
             return reply;
@@ -846,13 +846,13 @@ namespace TaldeTo {
             }
 
             // Process Reply
-            String datablock = result.recvdata;
-            reply.response = Utility.XMLExtract(datablock, "response");
-            reply.responsecode = Utility.XMLExtract(datablock, "responsecode");
-            reply.description = Utility.XMLExtract(datablock, "description");
-            reply.responseurl = Utility.XMLExtract(datablock, "responseurl");
+            String body = result.recvdata;
+            reply.response = Utility.XMLExtract(body, "response");
+            reply.responsecode = Utility.XMLExtract(body, "responsecode");
+            reply.description = Utility.XMLExtract(body, "description");
+            reply.responseurl = Utility.XMLExtract(body, "responseurl");
             // Sessionid is read from the top level of the body, not from inside a datablock.
-            reply.sessionid = Utility.XMLExtract(datablock, "sessionid");
+            reply.sessionid = Utility.XMLExtract(body, "sessionid");
 
             // Return Reply
             return reply;
@@ -900,18 +900,18 @@ namespace TaldeTo {
             }
 
             // Process Reply
-            String datablock = result.recvdata;
-            reply.response = Utility.XMLExtract(datablock, "response");
-            reply.responsecode = Utility.XMLExtract(datablock, "responsecode");
-            reply.description = Utility.XMLExtract(datablock, "description");
-            reply.responseurl = Utility.XMLExtract(datablock, "responseurl");
+            String body = result.recvdata;
+            reply.response = Utility.XMLExtract(body, "response");
+            reply.responsecode = Utility.XMLExtract(body, "responsecode");
+            reply.description = Utility.XMLExtract(body, "description");
+            reply.responseurl = Utility.XMLExtract(body, "responseurl");
 
             // The body's own response must read SUCCESS, compared case-insensitively, before the
             // datablock is parsed. Otherwise only the four status fields are set.
             if (reply.response.ToUpper() == "SUCCESS") {
                 // The session fields sit inside the datablock element, so they are extracted from
                 // that inner text.
-                var buffer = Utility.XMLExtract(datablock, "datablock");
+                var buffer = Utility.XMLExtract(body, "datablock");
                 reply.sessionid = Utility.XMLExtract(buffer, "sessionid");
                 reply.completed = Utility.XMLExtract(buffer, "completed");
                 reply.approved = Utility.XMLExtract(buffer, "approved");
@@ -1014,13 +1014,13 @@ namespace TaldeTo {
             }
 
             // Process Reply
-            String datablock = result.recvdata;
-            reply.response = Utility.XMLExtract(datablock, "response");
-            reply.responsecode = Utility.XMLExtract(datablock, "responsecode");
-            reply.description = Utility.XMLExtract(datablock, "description");
-            reply.responseurl = Utility.XMLExtract(datablock, "responseurl");
-            String email_result = Utility.XMLExtract(datablock, "email_result");
-            String sms_result = Utility.XMLExtract(datablock, "sms_result");
+            String body = result.recvdata;
+            reply.response = Utility.XMLExtract(body, "response");
+            reply.responsecode = Utility.XMLExtract(body, "responsecode");
+            reply.description = Utility.XMLExtract(body, "description");
+            reply.responseurl = Utility.XMLExtract(body, "responseurl");
+            String email_result = Utility.XMLExtract(body, "email_result");
+            String sms_result = Utility.XMLExtract(body, "sms_result");
             // New result objects replace the ones from the constructor. A channel missing from the
             // body leaves status and info empty.
             reply.email_result = new SendSessionResult();
@@ -1063,14 +1063,14 @@ namespace TaldeTo {
             }
 
             // Process Reply
-            String datablock = result.recvdata;
-            reply.response = Utility.XMLExtract(datablock, "response");
-            reply.responsecode = Utility.XMLExtract(datablock, "responsecode");
-            reply.description = Utility.XMLExtract(datablock, "description");
-            reply.responseurl = Utility.XMLExtract(datablock, "responseurl");
+            String body = result.recvdata;
+            reply.response = Utility.XMLExtract(body, "response");
+            reply.responsecode = Utility.XMLExtract(body, "responsecode");
+            reply.description = Utility.XMLExtract(body, "description");
+            reply.responseurl = Utility.XMLExtract(body, "responseurl");
             // The tag name is Sessions with a capital S. It is passed as written, and the sessions
             // property on the reply parses the extracted text.
-            reply.Sessions = Utility.XMLExtract(datablock, "Sessions");
+            reply.Sessions = Utility.XMLExtract(body, "Sessions");
 
             // Return Reply
             return reply;
@@ -1107,14 +1107,14 @@ namespace TaldeTo {
             }
 
             // Process Reply
-            String datablock = result.recvdata;
-            reply.response = Utility.XMLExtract(datablock, "response");
-            reply.responsecode = Utility.XMLExtract(datablock, "responsecode");
-            reply.description = Utility.XMLExtract(datablock, "description");
-            reply.responseurl = Utility.XMLExtract(datablock, "responseurl");
+            String body = result.recvdata;
+            reply.response = Utility.XMLExtract(body, "response");
+            reply.responsecode = Utility.XMLExtract(body, "responsecode");
+            reply.description = Utility.XMLExtract(body, "description");
+            reply.responseurl = Utility.XMLExtract(body, "responseurl");
             // The tag name here is lowercase "fields". The result is stored raw and parsed only
             // when the fields property is read.
-            reply.Fields = Utility.XMLExtract(datablock, "fields");
+            reply.Fields = Utility.XMLExtract(body, "fields");
 
             // Return Reply
             return reply;
@@ -1149,13 +1149,13 @@ namespace TaldeTo {
             }
 
             // Process Reply
-            String datablock = result.recvdata;
-            reply.response = Utility.XMLExtract(datablock, "response");
-            reply.responsecode = Utility.XMLExtract(datablock, "responsecode");
-            reply.description = Utility.XMLExtract(datablock, "description");
-            reply.responseurl = Utility.XMLExtract(datablock, "responseurl");
+            String body = result.recvdata;
+            reply.response = Utility.XMLExtract(body, "response");
+            reply.responsecode = Utility.XMLExtract(body, "responsecode");
+            reply.description = Utility.XMLExtract(body, "description");
+            reply.responseurl = Utility.XMLExtract(body, "responseurl");
             // Reads the sessionid returned by the service from the top level of the body.
-            reply.sessionid = Utility.XMLExtract(datablock, "sessionid");
+            reply.sessionid = Utility.XMLExtract(body, "sessionid");
 
             // Return Reply
             return reply;
