@@ -1450,25 +1450,25 @@ namespace TaldeTo
             String url = transURL + "/wswebservices/reports.asmx/GetBatchHistory2";
             String data = request.Serialize();
             if (timeout == 0) timeout = 60; // HttpPost doesn't like 0 for timeout, there is no 'infinite'
-            HttpPostReply xml = Utility.HttpPost(url, data, timeout, Proxy, UsePreconfigProxy);
+            HttpPostReply httpReply = Utility.HttpPost(url, data, timeout, Proxy, UsePreconfigProxy);
             // The raw traffic is stored before the status check, so debug output is available even
             // when the call failed.
             if (debug)
             {
-                reply.senddata = xml.senddata;
-                reply.recvdata = xml.recvdata;
+                reply.senddata = httpReply.senddata;
+                reply.recvdata = httpReply.recvdata;
             }
             // The status is compared after trimming and upper-casing. Any value other than SUCCESS
             // returns the transport's own response fields and leaves the report body unread.
-            if (xml.response.Trim().ToUpper() != "SUCCESS")
+            if (httpReply.response.Trim().ToUpper() != "SUCCESS")
             {
-                reply.response = xml.response;
-                reply.responsecode = xml.responsecode;
-                reply.description = xml.description;
-                reply.responseurl = xml.responseurl;
+                reply.response = httpReply.response;
+                reply.responsecode = httpReply.responsecode;
+                reply.description = httpReply.description;
+                reply.responseurl = httpReply.responseurl;
                 return reply;
             }
-            String strReply = xml.recvdata;
+            String strReply = httpReply.recvdata;
             // On success, response and the related fields are overwritten with values taken from
             // the server's XML, not the transport's.
             reply.response = Utility.XMLExtract(strReply, "response");
@@ -1496,21 +1496,21 @@ namespace TaldeTo
             String url = transURL + "/wswebservices/reports.asmx/GetDailySummary";
             String data = request.Serialize();
             if (timeout == 0) timeout = 60; // HttpPost doesn't like 0 for timeout, there is no 'infinite'
-            HttpPostReply xml = Utility.HttpPost(url, data, timeout, Proxy, UsePreconfigProxy);
+            HttpPostReply httpReply = Utility.HttpPost(url, data, timeout, Proxy, UsePreconfigProxy);
             if (debug)
             {
-                reply.senddata = xml.senddata;
-                reply.recvdata = xml.recvdata;
+                reply.senddata = httpReply.senddata;
+                reply.recvdata = httpReply.recvdata;
             }
-            if (xml.response.Trim().ToUpper() != "SUCCESS")
+            if (httpReply.response.Trim().ToUpper() != "SUCCESS")
             {
-                reply.response = xml.response;
-                reply.responsecode = xml.responsecode;
-                reply.description = xml.description;
-                reply.responseurl = xml.responseurl;
+                reply.response = httpReply.response;
+                reply.responsecode = httpReply.responsecode;
+                reply.description = httpReply.description;
+                reply.responseurl = httpReply.responseurl;
                 return reply;
             }
-            String strReply = xml.recvdata;
+            String strReply = httpReply.recvdata;
             reply.response = Utility.XMLExtract(strReply, "response");
             reply.responsecode = Utility.XMLExtract(strReply, "responsecode");
             reply.description = Utility.XMLExtract(strReply, "description");
@@ -1538,21 +1538,21 @@ namespace TaldeTo
             String url = transURL + "/wswebservices/reports.asmx/GetBatchSummary2";
             String data = request.Serialize();
             if (timeout == 0) timeout = 60; // HttpPost doesn't like 0 for timeout, there is no 'infinite'
-            HttpPostReply xml = Utility.HttpPost(url, data, timeout, Proxy, UsePreconfigProxy);
+            HttpPostReply httpReply = Utility.HttpPost(url, data, timeout, Proxy, UsePreconfigProxy);
             if (debug)
             {
-                reply.senddata = xml.senddata;
-                reply.recvdata = xml.recvdata;
+                reply.senddata = httpReply.senddata;
+                reply.recvdata = httpReply.recvdata;
             }
-            if (xml.response.Trim().ToUpper() != "SUCCESS")
+            if (httpReply.response.Trim().ToUpper() != "SUCCESS")
             {
-                reply.response = xml.response;
-                reply.responsecode = xml.responsecode;
-                reply.description = xml.description;
-                reply.responseurl = xml.responseurl;
+                reply.response = httpReply.response;
+                reply.responsecode = httpReply.responsecode;
+                reply.description = httpReply.description;
+                reply.responseurl = httpReply.responseurl;
                 return reply;
             }
-            String strReply = xml.recvdata;
+            String strReply = httpReply.recvdata;
             reply.response = Utility.XMLExtract(strReply, "response");
             reply.responsecode = Utility.XMLExtract(strReply, "responsecode");
             reply.description = Utility.XMLExtract(strReply, "description");
@@ -1574,21 +1574,21 @@ namespace TaldeTo
             string url = transURL + "/wswebservices/reports.asmx/SearchTransactions2";
             string data = request.Serialize();
             if (timeout == 0) timeout = 60; // HttpPost doesn't like 0 for timeout, there is no 'infinite'
-            HttpPostReply xml = Utility.HttpPost(url, data, timeout, Proxy, UsePreconfigProxy);
+            HttpPostReply httpReply = Utility.HttpPost(url, data, timeout, Proxy, UsePreconfigProxy);
             if (debug)
             {
-                reply.senddata = xml.senddata;
-                reply.recvdata = xml.recvdata;
+                reply.senddata = httpReply.senddata;
+                reply.recvdata = httpReply.recvdata;
             }
-            if (xml.response.Trim().ToUpper() != "SUCCESS")
+            if (httpReply.response.Trim().ToUpper() != "SUCCESS")
             {
-                reply.response = xml.response;
-                reply.responsecode = xml.responsecode;
-                reply.description = xml.description;
-                reply.responseurl = xml.responseurl;
+                reply.response = httpReply.response;
+                reply.responsecode = httpReply.responsecode;
+                reply.description = httpReply.description;
+                reply.responseurl = httpReply.responseurl;
                 return reply;
             }
-            string strReply = xml.recvdata;
+            string strReply = httpReply.recvdata;
             reply.response = Utility.XMLExtract(strReply, "response");
             reply.responsecode = Utility.XMLExtract(strReply, "responsecode");
             reply.description = Utility.XMLExtract(strReply, "description");
@@ -1610,21 +1610,21 @@ namespace TaldeTo
             String url = transURL + "/wswebservices/reports.asmx/GetTransactionDetails2";
             String data = request.Serialize();
             if (timeout == 0) timeout = 60; // HttpPost doesn't like 0 for timeout, there is no 'infinite'
-            HttpPostReply xml = Utility.HttpPost(url, data, timeout, Proxy, UsePreconfigProxy);
+            HttpPostReply httpReply = Utility.HttpPost(url, data, timeout, Proxy, UsePreconfigProxy);
             if (debug)
             {
-                reply.senddata = xml.senddata;
-                reply.recvdata = xml.recvdata;
+                reply.senddata = httpReply.senddata;
+                reply.recvdata = httpReply.recvdata;
             }
-            if (xml.response.Trim().ToUpper() != "SUCCESS")
+            if (httpReply.response.Trim().ToUpper() != "SUCCESS")
             {
-                reply.response = xml.response;
-                reply.responsecode = xml.responsecode;
-                reply.description = xml.description;
-                reply.responseurl = xml.responseurl;
+                reply.response = httpReply.response;
+                reply.responsecode = httpReply.responsecode;
+                reply.description = httpReply.description;
+                reply.responseurl = httpReply.responseurl;
                 return reply;
             }
-            String strReply = xml.recvdata;
+            String strReply = httpReply.recvdata;
             reply.response = Utility.XMLExtract(strReply, "response");
             reply.responsecode = Utility.XMLExtract(strReply, "responsecode");
             reply.description = Utility.XMLExtract(strReply, "description");
@@ -1648,21 +1648,21 @@ namespace TaldeTo
             String url = transURL + "/wswebservices/reports.asmx/GetOpenAuths2";
             String data = request.Serialize();
             if (timeout == 0) timeout = 60; // HttpPost doesn't like 0 for timeout, there is no 'infinite'
-            HttpPostReply xml = Utility.HttpPost(url, data, timeout, Proxy, UsePreconfigProxy);
+            HttpPostReply httpReply = Utility.HttpPost(url, data, timeout, Proxy, UsePreconfigProxy);
             if (debug)
             {
-                reply.senddata = xml.senddata;
-                reply.recvdata = xml.recvdata;
+                reply.senddata = httpReply.senddata;
+                reply.recvdata = httpReply.recvdata;
             }
-            if (xml.response.Trim().ToUpper() != "SUCCESS")
+            if (httpReply.response.Trim().ToUpper() != "SUCCESS")
             {
-                reply.response = xml.response;
-                reply.responsecode = xml.responsecode;
-                reply.description = xml.description;
-                reply.responseurl = xml.responseurl;
+                reply.response = httpReply.response;
+                reply.responsecode = httpReply.responsecode;
+                reply.description = httpReply.description;
+                reply.responseurl = httpReply.responseurl;
                 return reply;
             }
-            String strReply = xml.recvdata;
+            String strReply = httpReply.recvdata;
             reply.response = Utility.XMLExtract(strReply, "response");
             reply.responsecode = Utility.XMLExtract(strReply, "responsecode");
             reply.description = Utility.XMLExtract(strReply, "description");
@@ -1685,21 +1685,21 @@ namespace TaldeTo
             String url = statsURL + "/wswebservices/reports.asmx/GetClosedBatchTransactions2";
             String data = request.Serialize();
             if (timeout == 0) timeout = 60; // HttpPost doesn't like 0 for timeout, there is no 'infinite'
-            HttpPostReply xml = Utility.HttpPost(url, data, timeout, Proxy, UsePreconfigProxy);
+            HttpPostReply httpReply = Utility.HttpPost(url, data, timeout, Proxy, UsePreconfigProxy);
             if (debug)
             {
-                reply.senddata = xml.senddata;
-                reply.recvdata = xml.recvdata;
+                reply.senddata = httpReply.senddata;
+                reply.recvdata = httpReply.recvdata;
             }
-            if (xml.response.Trim().ToUpper() != "SUCCESS")
+            if (httpReply.response.Trim().ToUpper() != "SUCCESS")
             {
-                reply.response = xml.response;
-                reply.responsecode = xml.responsecode;
-                reply.description = xml.description;
-                reply.responseurl = xml.responseurl;
+                reply.response = httpReply.response;
+                reply.responsecode = httpReply.responsecode;
+                reply.description = httpReply.description;
+                reply.responseurl = httpReply.responseurl;
                 return reply;
             }
-            String strReply = xml.recvdata;
+            String strReply = httpReply.recvdata;
             reply.response = Utility.XMLExtract(strReply, "response");
             reply.responsecode = Utility.XMLExtract(strReply, "responsecode");
             reply.description = Utility.XMLExtract(strReply, "description");
@@ -1724,21 +1724,21 @@ namespace TaldeTo
             String url = statsURL + "/wswebservices/reports.asmx/GetOpenBatch2";
             String data = request.Serialize();
             if (timeout == 0) timeout = 60; // HttpPost doesn't like 0 for timeout, there is no 'infinite'
-            HttpPostReply xml = Utility.HttpPost(url, data, timeout, Proxy, UsePreconfigProxy);
+            HttpPostReply httpReply = Utility.HttpPost(url, data, timeout, Proxy, UsePreconfigProxy);
             if (debug)
             {
-                reply.senddata = xml.senddata;
-                reply.recvdata = xml.recvdata;
+                reply.senddata = httpReply.senddata;
+                reply.recvdata = httpReply.recvdata;
             }
-            if (xml.response.Trim().ToUpper() != "SUCCESS")
+            if (httpReply.response.Trim().ToUpper() != "SUCCESS")
             {
-                reply.response = xml.response;
-                reply.responsecode = xml.responsecode;
-                reply.description = xml.description;
-                reply.responseurl = xml.responseurl;
+                reply.response = httpReply.response;
+                reply.responsecode = httpReply.responsecode;
+                reply.description = httpReply.description;
+                reply.responseurl = httpReply.responseurl;
                 return reply;
             }
-            String strReply = xml.recvdata;
+            String strReply = httpReply.recvdata;
             reply.response = Utility.XMLExtract(strReply, "response");
             reply.responsecode = Utility.XMLExtract(strReply, "responsecode");
             reply.description = Utility.XMLExtract(strReply, "description");
