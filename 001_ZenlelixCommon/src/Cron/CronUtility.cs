@@ -21,6 +21,7 @@ namespace Zenlelix.Common.Cron
             { typeof(YearlyScheduleInUtc), () => new AnnualCronSchedule() },
             { typeof(MonthlyScheduleInUtc), () => new MonthlyCronSchedule() },
             { typeof(WeeklyScheduleInUtc), () => new WeeklyCronSchedule() },
+            { typeof(DailyScheduleInUtc), () => new DailyCronSchedule() },
         };
 
         /// <summary>
@@ -162,6 +163,34 @@ namespace Zenlelix.Common.Cron
             };
             weeklySchedule.ThrowIfInvalid();
             return weeklySchedule.ToCronExpression();
+        }
+    }
+
+    public class DailyCronSchedule : CronSchedule<DailyScheduleInUtc>
+    {
+        public int Hour { get; set; }
+        public int Minute { get; set; }
+
+        public override void ApplySchedule(DailyScheduleInUtc schedule)
+        {
+            if (schedule == null)
+            {
+                throw new ArgumentNullException(nameof(schedule));
+            }
+
+            Hour = schedule.Hour;
+            Minute = schedule.Minute;
+        }
+
+        public override string ToCronExpression()
+        {
+            var dailySchedule = new DailyScheduleInUtc
+            {
+                Hour = Hour,
+                Minute = Minute,
+            };
+            dailySchedule.ThrowIfInvalid();
+            return dailySchedule.ToCronExpression();
         }
     }
 

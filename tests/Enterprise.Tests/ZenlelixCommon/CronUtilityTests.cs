@@ -7,8 +7,11 @@ namespace Enterprise.Tests.ZenlelixCommon
     public class CronUtilityTests
     {
         [Fact]
-        public void Reads_weekly_monthly_and_yearly_expressions_and_writes_them_back()
+        public void Reads_daily_weekly_monthly_and_yearly_expressions_and_writes_them_back()
         {
+            var daily = Assert.IsType<DailyCronSchedule>(CronUtility.GetCronSchedule("0 6 * * *"));
+            Assert.Equal((6, 0, "0 6 * * *"), (daily.Hour, daily.Minute, daily.ToCronExpression()));
+
             var weekly = Assert.IsType<WeeklyCronSchedule>(CronUtility.GetCronSchedule("30 9 * * 1,3"));
             Assert.Equal(9, weekly.Hour);
             Assert.Equal(new[] { DayOfWeek.Monday, DayOfWeek.Wednesday }, weekly.DaysOfWeek);
@@ -28,10 +31,9 @@ namespace Enterprise.Tests.ZenlelixCommon
         }
 
         [Fact]
-        public void Blank_daily_unreadable_and_out_of_range_expressions_fail()
+        public void Blank_unreadable_and_out_of_range_expressions_fail()
         {
             Assert.Throws<ArgumentNullException>(() => CronUtility.GetCronSchedule(" "));
-            Assert.Throws<NotSupportedException>(() => CronUtility.GetCronSchedule("0 6 * * *"));
             Assert.Throws<FormatException>(() => CronUtility.GetCronSchedule("every monday"));
             Assert.Throws<ArgumentException>(() => CronUtility.GetCronSchedule("0 24 * * 1"));
             Assert.Throws<ArgumentException>(() => new MonthlyCronSchedule { DayOfMonth = 0 }.ToCronExpression());
