@@ -193,10 +193,10 @@ create table BrabenixXECommerceSyncJob (
 );
 
 create function BrabenixXECommerceSyncJobs_Insert(organizationId uuid, vendor text, adapterLabel text,
-    refreshRateHours int, nextRun timestamp, pollOrdersFrom timestamp, accountId text)
+    refreshRateHours int, nextRun timestamp, pollOrdersFrom timestamp, accountId text, syncInventory boolean)
 returns void language sql as $$
-    insert into BrabenixXECommerceSyncJob (OrganizationId, Vendor, AdapterLabel, RefreshRateHours, NextRun, PollOrdersFrom, AccountId)
-    values ($1, $2, $3, $4, $5, $6, $7)
+    insert into BrabenixXECommerceSyncJob (OrganizationId, Vendor, AdapterLabel, RefreshRateHours, NextRun, PollOrdersFrom, AccountId, SyncInventory)
+    values ($1, $2, $3, $4, $5, $6, $7, $8)
 $$;
 
 create function BrabenixXECommerceSyncJobs_Update(organizationId uuid, vendor text, adapterLabel text,

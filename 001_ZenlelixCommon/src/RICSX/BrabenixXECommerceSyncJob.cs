@@ -70,6 +70,7 @@ namespace Zenlelix.Common.RICSX
                     cmd.Parameters.AddWithValue("nextRun", NextRun.HasValue ? (object)NextRun.Value : DBNull.Value);
                     cmd.Parameters.AddWithValue("pollOrdersFrom", PollOrdersFrom.HasValue ? (object)PollOrdersFrom.Value : DBNull.Value);
                     cmd.Parameters.AddWithValue("accountId", string.IsNullOrWhiteSpace(AccountId) ? (object)DBNull.Value : AccountId);
+                    cmd.Parameters.AddWithValue("syncInventory", SyncInventory);
 
                     cmd.ExecuteNonQuery();
                 }

@@ -51,7 +51,7 @@ namespace Enterprise.Tests.ZenlelixCommon.Sql
             await job.Update(Cs);
 
             var loaded = (await BrabenixXECommerceSyncJob.LoadJobsAsync(Cs)).Single(j => j.OrganizationId == job.OrganizationId);
-            Assert.Equal((job.LastSync, 6, (DateTime?)null, (string)null, true), (loaded.LastSync, loaded.RefreshRateHours, loaded.NextRun, loaded.AccountId, loaded.SyncInventory));
+            Assert.Equal((job.LastSync, 6, (DateTime?)null, (string)null, false), (loaded.LastSync, loaded.RefreshRateHours, loaded.NextRun, loaded.AccountId, loaded.SyncInventory));
         }
 
         [Fact]
