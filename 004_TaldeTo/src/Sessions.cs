@@ -982,7 +982,7 @@ namespace TaldeTo {
             // Compose Request
             string uri = statsURL + "/soft/sendsession.asp";
             string parms = "";
-            parms += "clientid=" + Utility.UrlEncode(request.username);
+            parms += "username=" + Utility.UrlEncode(request.username);
             parms += "&password=" + Utility.UrlEncode(request.password);
             parms += "&sessionid=" + Utility.UrlEncode(request.sessionid);
             parms += "&message=" + Utility.UrlEncode(request.message);

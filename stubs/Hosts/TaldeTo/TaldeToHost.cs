@@ -60,9 +60,9 @@ namespace Hosts
             MapPaymentPage(app);
         }
 
-        private void Login(IFormCollection form, string userField = "username")
+        private void Login(IFormCollection form)
         {
-            if (F(form, userField) != Username || F(form, "password") != Password)
+            if (F(form, "username") != Username || F(form, "password") != Password)
                 throw new TaldeToError("100", "Invalid username or password");
         }
 

@@ -46,12 +46,11 @@ namespace Hosts
         }
 
         /// <summary>
-        /// Sends the session's link by e-mail and/or text message; this page takes the account's
-        /// username as clientid.
+        /// Sends the session's link by e-mail and/or text message.
         /// </summary>
         private string SendSession(IFormCollection form)
         {
-            Login(form, "clientid");
+            Login(form);
             Open(F(form, "sessionid"));
             return Success("", Send(form, "send_email", "email", "email_result") + Send(form, "send_sms", "phone", "sms_result"));
         }
